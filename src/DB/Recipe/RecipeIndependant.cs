@@ -1,0 +1,127 @@
+using System;
+using System.Xml;
+using System.IO;
+using ElteTo.Common;
+using GUI.Properties;
+
+namespace DB.Recipe
+{
+    /// <summary>
+    /// Holds one HeightZ parameter, persisted as XML at the path in the app settings.
+    /// </summary>
+    public class RecipeIndependant
+    {
+        public class IndependantParam
+        {
+            private double m_heightZ = 0;
+
+            [XmlSerializable]
+            public double HeightZ
+            {
+                get => m_heightZ;
+                set => m_heightZ = value;
+            }
+
+            public IndependantParam()
+            {
+                m_heightZ = 0;
+            }
+        }
+
+        private IndependantParam m_param = null;
+
+        public IndependantParam Param
+        {
+            get => m_param;
+            set => m_param = value;
+        }
+
+        public RecipeIndependant()
+        {
+            m_param = new IndependantParam();
+        }
+
+        #region .recipe file
+
+        public void Load()
+        {
+            FileInfo fi = new FileInfo(Settings.Default.DependantListParamFile);
+            if (!fi.Exists)
+            {
+                // A missing file is first written with the current parameters, then read back.
+                Save();
+                Load(Settings.Default.DependantListParamFile);
+            }
+            else
+            {
+                Load(Settings.Default.DependantListParamFile);
+            }
+        }
+
+        public void Load(string fileName)
+        {
+            try
+            {
+                StreamReader file = new StreamReader(fileName);
+
+                XmlDocument doc = new XmlDocument();
+                doc.Load(file);
+                file.Dispose();
+
+                XmlElement root = doc.DocumentElement;
+                foreach (XmlElement node in root.ChildNodes)
+                {
+                    if (node.Name == "property")
+                    {
+                        XmlUtil.ParseProperty(node, this);
+                    }
+                    // Each element under "items" is parsed into a new object that is then
+                    // discarded, so this branch leaves this instance unchanged.
+                    if (node.Name == "items")    // array class
+                    {
+                        foreach (XmlElement itemNode in node.ChildNodes)
+                        {
+                            RecipeIndependant recipeItem = new RecipeIndependant();
+                            XmlUtil.ParseProperties(itemNode, recipeItem);
+                        }
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+
+        }
+
+        public void Save()
+        {
+            Save(Settings.Default.DependantListParamFile);
+        }
+        public void Save(string fileName)
+        {
+            try
+            {
+                XmlTextWriter w = new XmlTextWriter(fileName, null);
+                w.Formatting = System.Xml.Formatting.Indented;
+
+
+                // Writes a "DependantList" element containing "items". Load reads the root's
+                // direct children, so this layout reaches neither of its branches.
+                w.WriteStartElement("DependantList");
+                w.WriteStartElement("items");
+
+                XmlUtil.WriteProperties(Param, w);
+                w.WriteEndElement();
+                w.WriteEndElement();
+                w.Close();
+            }
+            catch (Exception e)
+            {
+                throw e;
+            }
+        }
+
+        #endregion
+    }
+}

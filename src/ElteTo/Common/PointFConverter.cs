@@ -1,0 +1,8 @@
+using System.ComponentModel;
+
+namespace ElteTo.Common
+{
+    public class PointFConverter : TypeConverter
+    {
+    }
+}

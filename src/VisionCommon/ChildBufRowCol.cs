@@ -1,0 +1,6 @@
+namespace VisionCommon
+{
+    public class ChildBufRowCol
+    {
+    }
+}

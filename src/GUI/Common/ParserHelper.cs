@@ -52,7 +52,7 @@ namespace GUI.Common
                 case "PolyLine":
                     return new AddObjectParam()
                     {
-                        ObjectType = "Polyline",
+                        ObjectType = "PolyLine",
                         Point1 = nonInsert.Point1 + offset,
                         Point2 = nonInsert.Point2 + offset,
                     };

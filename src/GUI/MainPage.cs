@@ -1,5 +1,5 @@
 using DB;
-using DB.Dao;
+using static DB.Dao;
 using DB.Recipe;
 using IxMilia.Dxf;
 using ElteTo.Common;

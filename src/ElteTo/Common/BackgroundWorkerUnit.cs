@@ -33,7 +33,7 @@ namespace ElteTo.Common
             set { lock (this) m_isDoWorkCompleted = value; }
         }
 
-        private Control m_ctrl = null;
+        private System.Windows.Forms.Control m_ctrl = null;
 
         System.Threading.Timer m_backgroundWorkerTimer = null;
 
@@ -49,7 +49,7 @@ namespace ElteTo.Common
         /// The period is in milliseconds and is used both as the timer interval and as the sleep
         /// between progress reports.
         /// </summary>
-        public BackgroundWorkerUnit(Control ctrl, int period = 300)
+        public BackgroundWorkerUnit(System.Windows.Forms.Control ctrl, int period = 300)
         {
             m_ctrl = ctrl;
             m_period = period;

@@ -127,8 +127,8 @@ namespace ElteTo.Common
                     {
                         try
                         {
-                            string logFolerPath = string.Format(@"{0}\Log\{1}\{2}", systemDataFolderPath, key.ToString(), DateTime.Now.ToString("yyyy.MM.dd"));
-                            string logFilePath = string.Format(@"{0}\{1}.log", logFolerPath, DateTime.Now.ToString("HH"));
+                            string logFolerPath = Path.Combine(systemDataFolderPath, "Log", key.ToString(), DateTime.Now.ToString("yyyy.MM.dd"));
+                            string logFilePath = Path.Combine(logFolerPath, DateTime.Now.ToString("HH") + ".log");
                             if (!Directory.Exists(logFolerPath)) { Directory.CreateDirectory(logFolerPath); }
 
                             using (var logFileStream = new FileStream(logFilePath, FileMode.Append, FileAccess.Write))
@@ -353,7 +353,7 @@ namespace ElteTo.Common
             // 로그 폴더 삭제
             foreach (var eNum in Enum.GetValues(typeof(eLogType)))
             {
-                string dataFolderPath = string.Format(@"{0}\Log\{1}", logDataFolder, eNum.ToString());
+                string dataFolderPath = Path.Combine(logDataFolder, "Log", eNum.ToString());
                 if (Directory.Exists(dataFolderPath))
                 {
                     DirectoryInfo dataFolder = new DirectoryInfo(dataFolderPath);

@@ -44,11 +44,11 @@ namespace ElteTo.Common
         /// Depth-first walk: each child is listed before its own descendants, and the root control
         /// itself is not included.
         /// </summary>
-        public static List<Control> GetAllControls(Control control)
+        public static List<System.Windows.Forms.Control> GetAllControls(System.Windows.Forms.Control control)
         {
-            List<Control> controls = new List<Control>();
+            List<System.Windows.Forms.Control> controls = new List<System.Windows.Forms.Control>();
 
-            foreach (Control ctrl in control.Controls)
+            foreach (System.Windows.Forms.Control ctrl in control.Controls)
             {
                 controls.Add(ctrl);
 
@@ -591,8 +591,6 @@ namespace ElteTo.Common
             TB
         }
 
-        private static ManagementClass cls = new ManagementClass("Win32_OperatingSystem");
-
         private static int ctrlTitleDisplayCount = 0;
         private static int writeFileCount = 0;
         private static string strMemorySize = "";
@@ -623,6 +621,7 @@ namespace ElteTo.Common
         {
             int getFreePhysicalMemory = 0;
 
+            ManagementClass cls = new ManagementClass("Win32_OperatingSystem");
             ManagementObjectCollection retObjectCollection = cls.GetInstances();
             foreach (ManagementObject rObject in retObjectCollection)
             {
@@ -635,7 +634,7 @@ namespace ElteTo.Common
 
         }
 
-        public static void UpdateSystemMemory(int periodTime, Control ctrl, string title, bool isWriteToFile)
+        public static void UpdateSystemMemory(int periodTime, System.Windows.Forms.Control ctrl, string title, bool isWriteToFile)
         {
             //periodTime은 System.Windows.Forms.Timer의 One Period Time을 입력
 

@@ -106,8 +106,8 @@ namespace ElteTo.Control.UserControl.Canvas
         #region 객체 공통 속성 정의
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.ReadOnly(true)]
-        [ElteTo.Common.CustomSortedCategory("Boundary", ROD = 1, ROO = 6)]
-        [ElteTo.Common.CustomSortedDisplayName("Left,Bottom,Right,Top", DOD = 1, DOO = 1)]
+        [ElteTo.Common.CustomSortedCategory("Boundary", 1, 6)]
+        [ElteTo.Common.CustomSortedDisplayName("Left,Bottom,Right,Top", 1, 1)]
         [System.ComponentModel.Description("Boundary of Object")]
         [System.ComponentModel.TypeConverter(typeof(Common.RectangleFConverter))]
         [JsonIgnore]
@@ -118,8 +118,8 @@ namespace ElteTo.Control.UserControl.Canvas
 
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.ReadOnly(false)]
-        [ElteTo.Common.CustomSortedCategory("Geometry", ROD = 3, ROO = 6)]
-        [ElteTo.Common.CustomSortedDisplayName("Enable Mark", DOD = 3, DOO = 3)]
+        [ElteTo.Common.CustomSortedCategory("Geometry", 3, 6)]
+        [ElteTo.Common.CustomSortedDisplayName("Enable Mark", 3, 3)]
         [System.ComponentModel.Description("Enable Mark")]
         [ElteTo.Common.XmlSerializable]
         public bool Enabled
@@ -130,8 +130,8 @@ namespace ElteTo.Control.UserControl.Canvas
 
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.ReadOnly(false)]
-        [ElteTo.Common.CustomSortedCategory("Geometry", ROD = 3, ROO = 6)]
-        [ElteTo.Common.CustomSortedDisplayName("Lock", DOD = 2, DOO = 3)]
+        [ElteTo.Common.CustomSortedCategory("Geometry", 3, 6)]
+        [ElteTo.Common.CustomSortedDisplayName("Lock", 2, 3)]
         [System.ComponentModel.Description("Lock")]
         [ElteTo.Common.XmlSerializable]
         public bool Lock
@@ -168,8 +168,8 @@ namespace ElteTo.Control.UserControl.Canvas
 
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.ReadOnly(false)]
-        [ElteTo.Common.CustomSortedCategory("Pen", ROD = 2, ROO = 6)]
-        [ElteTo.Common.CustomSortedDisplayName("Parameter ID", DOD = 2, DOO = 2)]
+        [ElteTo.Common.CustomSortedCategory("Pen", 2, 6)]
+        [ElteTo.Common.CustomSortedDisplayName("Parameter ID", 2, 2)]
         [System.ComponentModel.Description("Welding Paramter ID")]
         [System.ComponentModel.Editor(typeof(WeldingParameterIDEditor.WeldingParamterNoUITypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
         [ElteTo.Common.XmlSerializable]
@@ -183,8 +183,8 @@ namespace ElteTo.Control.UserControl.Canvas
 
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.ReadOnly(false)]
-        [ElteTo.Common.CustomSortedCategory("Vision Align", ROD = 5, ROO = 6)]
-        [ElteTo.Common.CustomSortedDisplayName("Align Type", DOD = 1, DOO = 2)]
+        [ElteTo.Common.CustomSortedCategory("Vision Align", 5, 6)]
+        [ElteTo.Common.CustomSortedDisplayName("Align Type", 1, 2)]
         [System.ComponentModel.Description("Align Type")]
         [ElteTo.Common.XmlSerializable]
         public eAlignType AlignType
@@ -195,8 +195,8 @@ namespace ElteTo.Control.UserControl.Canvas
 
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.ReadOnly(false)]
-        [ElteTo.Common.CustomSortedCategory("Vision Align", ROD = 5, ROO = 6)]
-        [ElteTo.Common.CustomSortedDisplayName("Align ID", DOD = 2, DOO = 2)]
+        [ElteTo.Common.CustomSortedCategory("Vision Align", 5, 6)]
+        [ElteTo.Common.CustomSortedDisplayName("Align ID", 2, 2)]
         [System.ComponentModel.Description("Align ID")]
         [ElteTo.Common.XmlSerializable]
         public int AlignID
@@ -243,8 +243,8 @@ namespace ElteTo.Control.UserControl.Canvas
 
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.ReadOnly(false)]
-        [ElteTo.Common.CustomSortedCategory("Geometry", ROD = 3, ROO = 6)]
-        [ElteTo.Common.CustomSortedDisplayName("중심점[X,Y](mm)", DOD = 1, DOO = 3)]
+        [ElteTo.Common.CustomSortedCategory("Geometry", 3, 6)]
+        [ElteTo.Common.CustomSortedDisplayName("중심점[X,Y](mm)", 1, 3)]
         [System.ComponentModel.Description("드로잉 객체의 시작점")]
         [ElteTo.Common.XmlSerializable]
         [System.ComponentModel.TypeConverter(typeof(Common.PointFConverter))]

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ElteTo.Common;
-using DB.Dao;
+using static DB.Dao;
 
 namespace ElteTo.Control.UserControl.Canvas.Dialog
 {

@@ -1,0 +1,118 @@
+using System;
+using System.Configuration;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using DB;
+using ElteTo.Common;
+using ElteTo.Control.Dialog;
+using ElteTo.Scanner.UserControl.ScannerCanvas;
+using Xunit;
+
+namespace GUI.Tests
+{
+    public class FoundationTests
+    {
+        // The settings file under the tests' DATA_PATH, pre-created so no template copy is needed.
+        private static string WriteSettings(string text)
+        {
+            string path = Path.Combine(ConfigurationManager.AppSettings.Get("DATA_PATH"), RecipeExIds.SETTING_DIR, RecipeExIds.SYSTEM_PARAMETER);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        [Fact]
+        public void SettingsStoreReadsWritesAndFallsBackToDefaults()
+        {
+            string path = WriteSettings("{ \"LogLevel\": \"LOW\", \"MarkSpeed\": \"100\" }");
+
+            Assert.Equal("LOW", TELVIZORecipeHelper.GetValue("LogLevel", "HIGH").ToString());
+            Assert.Equal(7, TELVIZORecipeHelper.GetValue("Missing", 7));
+
+            TELVIZORecipeHelper.SaveValues("MarkSpeed", 2.5);     // replaces the entry
+            TELVIZORecipeHelper.SaveValues("EnableDebugMode", false); // adds one
+            Assert.Equal("2.5", TELVIZORecipeHelper.GetValue("MarkSpeed", 0.0).ToString());
+            Assert.Equal("False", TELVIZORecipeHelper.GetValue("EnableDebugMode", true).ToString());
+            Assert.Contains("\"LogLevel\": \"LOW\"", File.ReadAllText(path));
+
+            WriteSettings("not json");
+            Assert.Equal("HIGH", TELVIZORecipeHelper.GetValue("LogLevel", "HIGH"));
+        }
+
+        [Fact]
+        public void LogUnitBuffersWritesFileAndShowsTheSameAlarmOnce()
+        {
+            Assert.NotNull(UtilUnit.logUnit); // the shared logger every error path uses loads under mono
+            var log = new LogUnit();
+            string folder = Path.Combine(ConfigurationManager.AppSettings.Get("DATA_PATH"), "LogTest" + Guid.NewGuid().ToString("N"));
+            log.SetLog(LogUnit.eLogType.ALARM, "test", "door open");
+            log.SetLog(LogUnit.eLogType.ALARM, "test", "door open");
+            log.SetLog(LogUnit.eLogType.SYSTEM, "test", "started", LogUnit.eLogLevel.LOW);
+            Assert.Equal(3, log.LogBuffer.Count);
+
+            int handled = 0;
+            using (var lsv = new ListView())
+            {
+                log.HandleLog(item => handled++, folder, lsv, LogUnit.eLogLevel.HIGH, false);
+
+                Assert.Empty(log.LogBuffer);
+                Assert.Equal(new[] { "door open", "started" }, lsv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal(2, handled);
+            }
+            string file = Directory.GetFiles(Path.Combine(folder, "Log", "ALARM"), "*.log", SearchOption.AllDirectories).Single();
+            string[] lines = File.ReadAllLines(file);
+            Assert.Single(lines);
+            Assert.Contains("[CONTENT]:door open", lines[0]);
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void ScannerParamRoundTripsThroughXmlProperties()
+        {
+            var param = new ScannerParam
+            {
+                Color = Color.FromArgb(255, 10, 20, 30), MarkSpeed = 250.5, LaserOnDelay = -20, MarkDelay = 7,
+                LaserProgramNo = ScannerParam.eProgramNo.Program3, WobbelShape = ScannerParam.eWobbelShape.Eight,
+                WobbelEnable = true, ArcRampingInterval = 0.05, TiltingAngle = 45,
+            };
+            var sb = new StringBuilder();
+            using (var wr = XmlWriter.Create(sb))
+            {
+                wr.WriteStartElement("Param");
+                XmlUtil.WriteProperties(param, wr);
+                wr.WriteEndElement();
+            }
+            var doc = new XmlDocument();
+            doc.LoadXml(sb.ToString());
+            var read = new ScannerParam();
+            XmlUtil.ParseProperties(doc.DocumentElement, read);
+
+            Assert.DoesNotContain("SnowManCycleTime", sb.ToString());
+            foreach (var p in typeof(ScannerParam).GetProperties())
+                Assert.Equal(p.GetValue(param), p.GetValue(read));
+        }
+
+        [Fact]
+        public void PointFConverterEditsAPointAsText()
+        {
+            var converter = new PointFConverter();
+            var point = (PointF)converter.ConvertFrom(null, System.Globalization.CultureInfo.InvariantCulture, "1.5, -2");
+            Assert.Equal(new PointF(1.5f, -2f), point);
+            Assert.Equal("1.5, -2", converter.ConvertTo(null, System.Globalization.CultureInfo.InvariantCulture, point, typeof(string)));
+            Assert.Throws<ArgumentException>(() => converter.ConvertFrom(null, System.Globalization.CultureInfo.InvariantCulture, "1, 2, 3"));
+        }
+
+        [Fact]
+        public void ModelessNoticeShowsItsTextWithoutBlocking()
+        {
+            Assert.Equal(DialogResult.OK, MessageDlg.messageDlg.RunDlg("ungroup only at top level", true, MessageDlg.DialogMode.MODELESS, ""));
+            Form notice = Application.OpenForms.Cast<Form>().Single(f => f is MessageDlg);
+            Assert.Contains(notice.Controls.Cast<System.Windows.Forms.Control>(), c => c.Text == "ungroup only at top level");
+            notice.Close();
+        }
+    }
+}

@@ -1,6 +1,0 @@
-namespace VisionCommon
-{
-    public class ChildBufRowCol
-    {
-    }
-}

@@ -287,12 +287,12 @@ namespace ElteTo.Control.UserControl.Canvas
 
 		public void Undo()
 		{
-			m_originalPoint = m_owner.Center;
+			m_owner.Center = m_originalPoint;
 		}
 
 		public void Redo()
 		{
-			m_endPoint = m_owner.Center;
+			m_owner.Center = m_endPoint;
 		}
 
 		public void OnKeyDown(ICanvas canvas, KeyEventArgs e)

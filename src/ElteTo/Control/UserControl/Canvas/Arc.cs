@@ -13,6 +13,9 @@ namespace ElteTo.Control.UserControl.Canvas
         public static string ObjectType { get { return "Arc"; } }
         public Arc(eArcType arctype) { throw new NotImplementedException(); }
         public UnitPoint Center { get; set; }
+        public float Radius { get; set; }
+        public float StartAngle { get; set; }
+        public float EndAngle { get; set; }
         public RectangleF ClientRect { get { throw new NotImplementedException(); } }
 
         #region IDrawObject (skeleton: to be written)

@@ -25,11 +25,13 @@ namespace ElteTo.Control.UserControl.Canvas
             m_y = p.Y;
         }
 
+        [System.Text.Json.Serialization.JsonNumberHandling(System.Text.Json.Serialization.JsonNumberHandling.AllowNamedFloatingPointLiterals)]
         public double X
         {
             get { return m_x; }
             set { m_x = value; }
         }
+        [System.Text.Json.Serialization.JsonNumberHandling(System.Text.Json.Serialization.JsonNumberHandling.AllowNamedFloatingPointLiterals)]
         public double Y
         {
             get { return m_y; }

@@ -668,7 +668,7 @@ namespace ElteTo.Control.UserControl.Canvas
                     // the last object drawn lies on top, so it is found first
                     IDrawObject hit = m_model.ActiveLayer.Objects.LastOrDefault(o => o.PointInObject(canvas, point));
                     if (hit != null)
-                        m_model.AddSelectedObject(hit);
+                        m_model.SelectObjects(new List<IDrawObject> { hit });
                 }
                 else
                 {
@@ -677,11 +677,9 @@ namespace ElteTo.Control.UserControl.Canvas
                     RectangleF rect = ScreenUtils.GetRect(p1, p2, 0);
                     // dragged right to left: objects touching the rectangle; otherwise objects inside it
                     bool anyPoint = m_selectEnd.X < m_selectStart.X;
-                    foreach (IDrawObject drawobject in m_model.ActiveLayer.Objects)
-                    {
-                        if (drawobject.ObjectInRectangle(canvas, rect, anyPoint))
-                            m_model.AddSelectedObject(drawobject);
-                    }
+                    List<IDrawObject> hits = m_model.ActiveLayer.Objects.Where(o => o.ObjectInRectangle(canvas, rect, anyPoint)).ToList();
+                    if (hits.Count > 0)
+                        m_model.SelectObjects(hits);
                 }
                 DoInvalidate(true);
             }

@@ -229,14 +229,14 @@ namespace GUI.Tests
 
             DrawLine(0, 0, 20, 0);
             Canvas.RunningSnapsModeChange();
-            Line snapped = DrawLine(20.3, 0.2, 30, 20);
+            Line snapped = DrawLine(20.5, 0.5, 30, 20);
             Near(20, 0, snapped.P1);
-            Mouse("OnMouseMove", 0.2, -0.3);
+            Mouse("OnMouseMove", 0.5, -0.5);
             Assert.StartsWith("Snap@", m_snapLabel.Text);
 
             Key(Keys.Control | Keys.S);
-            Line free = DrawLine(0.3, -0.2, -10, -10);
-            Near(0.3, -0.2, free.P1);               // snapping off: the point is kept
+            Line free = DrawLine(0.5, -0.5, -10, -10);
+            Near(0.5, -0.5, free.P1);               // snapping off: the point is kept
             Paint();
         }
 

@@ -175,6 +175,19 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void GripDragEditsTheSelectedObjectAndUndoRestoresIt()
+        {
+            Line line = DrawLine(0, 0, 20, 0);
+            Drag(20, 0, 20, 10);                     // not selected: a rectangle select, no edit
+            Near(20, 0, line.P2);
+            Click(10, 0);
+            Drag(20, 0, 20, 10);
+            Near(20, 10, line.P2);
+            Canvas.CommandDoUndo();
+            Near(20, 0, line.P2);
+        }
+
+        [Fact]
         public void MoveAndCopyGoFromBasePointToTargetPointAndArrowsNudge()
         {
             Dot dot = DrawDot(0, 0);

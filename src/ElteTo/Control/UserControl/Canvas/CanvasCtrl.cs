@@ -352,7 +352,7 @@ namespace ElteTo.Control.UserControl.Canvas
             dc.Dispose();
         }
 
-        /// <summary> Background, field, field image, grid and the objects of the visible pages </summary>
+        /// <summary> Background, field, field image, grid and the objects of the current page </summary>
         private void DrawStatic(CanvasWrapper dc)
         {
             Graphics g = dc.Graphics;
@@ -379,12 +379,12 @@ namespace ElteTo.Control.UserControl.Canvas
                 DrawGrid(dc, background);
             }
 
+            // each page has its own field image, so only the current page is shown
             RectangleF unitrect = VisibleUnitRect();
-            foreach (ICanvasLayer layer in m_model.Layers)
+            ICanvasLayer page = m_model.ActiveLayer;
+            if (page.Visible)
             {
-                if (layer.Visible == false)
-                    continue;
-                foreach (IDrawObject drawobject in layer.Objects)
+                foreach (IDrawObject drawobject in page.Objects)
                 {
                     drawobject.Draw(dc, unitrect);
                 }

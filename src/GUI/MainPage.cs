@@ -2807,9 +2807,7 @@ namespace GUI
             // 
             this.drawObjectPropertyGrid.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(55)))), ((int)(((byte)(55)))));
             this.drawObjectPropertyGrid.CategoryForeColor = System.Drawing.Color.White;
-            this.drawObjectPropertyGrid.CategorySplitterColor = System.Drawing.Color.FromArgb(((int)(((byte)(67)))), ((int)(((byte)(67)))), ((int)(((byte)(67)))));
             this.drawObjectPropertyGrid.CommandsLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(155)))), ((int)(((byte)(255)))));
-            this.drawObjectPropertyGrid.DisabledItemForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             this.drawObjectPropertyGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.drawObjectPropertyGrid.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.749999F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this.drawObjectPropertyGrid.HelpBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(55)))), ((int)(((byte)(55)))));
@@ -2820,7 +2818,6 @@ namespace GUI
             this.drawObjectPropertyGrid.Size = new System.Drawing.Size(255, 547);
             this.drawObjectPropertyGrid.TabIndex = 0;
             this.drawObjectPropertyGrid.ViewBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(55)))), ((int)(((byte)(55)))));
-            this.drawObjectPropertyGrid.ViewBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(18)))), ((int)(((byte)(18)))));
             this.drawObjectPropertyGrid.ViewForeColor = System.Drawing.Color.White;
             this.drawObjectPropertyGrid.PropertyValueChanged += new System.Windows.Forms.PropertyValueChangedEventHandler(this.drawObjectPropertyGrid_PropertyValueChanged);
             // 

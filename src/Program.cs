@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using ElteTo.Control.UserControl.Canvas;
 using ElteTo.Scanner.UserControl.ScannerCanvas;
@@ -9,7 +10,8 @@ namespace GUI
     {
         /// <summary>
         /// Opens the settings store and the recipes, fills the 128 welding parameter sets and
-        /// their colours, then runs the main window.
+        /// their colours, then runs the main window. Its pages start on the default field: the
+        /// configured field image, with no scout tiles (no camera scouts the field here).
         /// </summary>
         [STAThread]
         static void Main()
@@ -25,7 +27,9 @@ namespace GUI
                 WeldingParameterIDEditor.UpdateColorList(i, ScannerCanvasUserCtrl.ScannerParams[i].Color);
             }
 
-            Application.Run(new GUI.MainPage());
+            GUI.MainPage mainPage = new GUI.MainPage();
+            mainPage.UpdateDefaultField(new List<VisionCommon.ChildBufRowCol>());
+            Application.Run(mainPage);
         }
     }
 }

@@ -70,6 +70,7 @@ namespace GUI.Tests
             ElteTo.Control.Dialog.MessageDlg.messageDlg = Messages;
 
             Page = new MainPage();
+            Page.UpdateDefaultField(new List<VisionCommon.ChildBufRowCol>());
             Page.Show();
             Application.DoEvents();
         }

@@ -51,10 +51,11 @@ namespace GUI.Tests
             return (Dot)h.Objects.Last();
         }
 
+        /// <summary> Within a pixel of the view at fit (mouse points fall on whole pixels) </summary>
         private static void Near(double x, double y, UnitPoint p)
         {
-            Assert.Equal(x, p.X, 3);
-            Assert.Equal(y, p.Y, 3);
+            Assert.Equal(x, p.X, 0.1);
+            Assert.Equal(y, p.Y, 0.1);
         }
         #endregion
 
@@ -72,6 +73,172 @@ namespace GUI.Tests
             Assert.True(File.Exists(Path.Combine(h.RecipeFolder, "FieldHelper.json")));
             Assert.DoesNotContain(UtilUnit.logUnit.LogBuffer, item => item.type == LogUnit.eLogType.ALARM);
             h.Paint();
+        }
+
+        [Fact]
+        public void EachDrawToolButtonDrawsOnTheTeachingCanvasAndTheTreeListsIt()
+        {
+            var tools = new (string, UnitPoint[])[]
+            {
+                ("dotToolStripMenuItem_Click", new[] { P(0, 0), P(0, 0) }),
+                ("lineToolStripMenuItem_Click", new[] { P(0, 0), P(20, 0) }),
+                ("polylineToolStripButton_Click", new[] { P(0, 10), P(20, 10), P(20, 20) }),
+                ("splineToolStripButton_Click", new[] { P(-20, -20), P(-20, -20) }),
+                ("Arc3P123ToolStripButton_Click", new[] { P(10, 0), P(0, 10), P(-10, 0) }),
+                ("Arc3P132ToolStripButton_Click", new[] { P(10, 0), P(-10, 0), P(0, -10) }),
+                ("ArcCRToolStripButton_Click", new[] { P(0, 0), P(10, 0), P(0, 5) }),
+                ("Arc2PToolStripButton_Click", new[] { P(0, 0), P(10, 0) }),
+                ("zigZagToolStripButton_Click", new[] { P(-30, 0), P(-10, 0) }),
+                ("rectangleToolStripMenuItem_Click", new[] { P(5, 5), P(15, 15) }),
+                ("ellipseToolStripButton_Click", new[] { P(-5, -5), P(-15, -10) }),
+            };
+            foreach (var (button, clicks) in tools)
+            {
+                h.Click(button);
+                h.Click(clicks);
+                h.Click("selectToolStripMenuItem_Click");
+            }
+            string[] types = { "Dot", "Line", "Line", "Line", "Spline", "Arc3Point", "Arc3Point", "Arc", "Arc", "ZigZag", "Rectangle", "Ellipse" };
+            Assert.Equal(types.Select((type, i) => string.Format("{0:D3}\t[{1}]", i + 1, type)), TreeTexts());
+            Near(20, 0, ((Line)h.Objects[1]).P2);
+            h.Paint();
+        }
+
+        [Fact]
+        public void ZoomButtonsStopAtTheLimitsFitPanAndCentreMoveTheView()
+        {
+            float fit = h.Canvas.ToScreen(1.0);
+            for (int i = 0; i < 40; i++) h.Click("zoomInToolStripMenuItem_Click");
+            Assert.Equal(fit * 10, h.Canvas.ToScreen(1.0), 2);          // CanvasZoomMax
+            for (int i = 0; i < 80; i++) h.Click("zoomOutToolStripMenuItem_Click");
+            Assert.Equal(fit * 0.1f, h.Canvas.ToScreen(1.0), 2);        // CanvasZoomMin
+            h.Click("scaleToFitToolStripMenuItem_Click");
+            Assert.Equal(fit, h.Canvas.ToScreen(1.0), 3);
+
+            PointF middle = new PointF(h.Canvas.Width / 2f, h.Canvas.Height / 2f);
+            UnitPoint before = h.Canvas.ToUnit(middle);
+            h.Click("panToolStripMenuItem_Click");
+            h.Drag(0, 0, 10, 5);
+            h.Click("selectToolStripMenuItem_Click");
+            Near(before.X - 10, before.Y - 5, h.Canvas.ToUnit(middle));
+            h.Click("centerToolStripMenuItem_Click");
+            h.Click(P(12, 8));
+            Near(12, 8, h.Canvas.ToUnit(middle));
+        }
+
+        [Fact]
+        public void SelectEditButtonsAndUndoRedoKeepTheTreeInStep()
+        {
+            h.Click("dotToolStripMenuItem_Click");
+            h.Click(P(30, 30));
+            h.Click("selectToolStripMenuItem_Click");                  // drops the dot not yet placed
+            Assert.Empty(h.Objects);
+            DrawDot(0, 0);
+            DrawDot(10, 0);
+
+            h.Click("selectAllToolStripMenuItem_Click");
+            Assert.Equal(2, h.Model.SelectedObjects.Count);
+            h.Click("deleteToolStripMenuItem_Click");
+            Assert.Empty(TreeTexts());
+            h.Click("undoToolStripMenuItem_Click");
+            Assert.Equal(2, TreeTexts().Length);
+            h.Click("redoToolStripMenuItem_Click");
+            Assert.Empty(h.Objects);
+            h.Click("undoToolStripMenuItem_Click");
+            h.Click("deselectAllToolStripMenuItem_Click");
+            Assert.Empty(h.Model.SelectedObjects);
+
+            h.Click(P(0, 0));                                            // select the first dot
+            h.Click("moveToolStripMenuItem_Click");
+            h.Click(P(0, 0), P(5, 5));
+            Near(5, 5, ((Dot)h.Objects[0]).P1);
+            h.Click(P(5, 5));
+            h.Click("copyToolStripMenuItem_Click");
+            h.Click(P(5, 5), P(5, 15));
+            Assert.Equal(new[] { 0.0, 5.0, 15.0 }, h.Objects.Cast<Dot>().Select(d => Math.Round(d.P1.Y)).OrderBy(y => y));
+            Assert.Equal(3, TreeTexts().Length);
+        }
+
+        [Fact]
+        public void GroupAndUngroupOnlyAtTheTopLevel()
+        {
+            DrawDot(0, 0);
+            DrawDot(10, 0);
+            h.Click("selectAllToolStripMenuItem_Click");
+            h.Click("groupToolStripMenuItem_Click");
+            DrawDot(20, 0);
+            h.Click("selectAllToolStripMenuItem_Click");
+            h.Click("groupToolStripMenuItem_Click");
+            string[] nested = TreeTexts();
+            Assert.Equal(new[] { "001\t[Group]", " 001\t[Group]", "  001\t[Dot]", "  002\t[Dot]", " 002\t[Dot]" }, nested);
+
+            h.Tree.SelectedNode = h.Tree.Nodes[0].Nodes[0].Nodes[0];   // the inner group
+            h.Click("unGroupToolStripMenuItem_Click");
+            Assert.Equal("그룹 객체의 ungroup 작업은 최상위 수준에서만 가능합니다.!!!", h.Messages.Messages.Single());
+            Assert.Equal(nested, TreeTexts());
+
+            h.Tree.SelectedNode = h.Tree.Nodes[0].Nodes[0];
+            h.Click("unGroupToolStripMenuItem_Click");
+            Assert.Equal(new[] { "Dot", "Group" }, h.Objects.Select(o => o.Type).OrderBy(t => t));
+            Assert.Equal(1, h.Messages.Messages.Count);
+        }
+
+        [Fact]
+        public void ArrayCopyButtonCopiesTheSelectionIntoColumnsAndRows()
+        {
+            UnitPoint first = DrawDot(0, 0).P1;
+            h.Click("selectAllToolStripMenuItem_Click");
+            // the dialog is modal: it is filled and its copy button pressed while it is open
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ElteTo.Control.UserControl.Canvas.Dialog.ArrayCopyDialog>().FirstOrDefault();
+                if (dialog == null) return;
+                timer.Stop();
+                string[] values = { "3", "2", "10", "5" };
+                string[] boxes = { "tbLineArrayColumnCount", "tbLineArrayRowCount", "tbWidthPerArray", "tbHeightPerArray" };
+                for (int i = 0; i < boxes.Length; i++)
+                    ((TextBox)dialog.Controls.Find(boxes[i], true).Single()).Text = values[i];
+                MainPageHarness.Call(dialog, dialog.GetType(), "btnCopyLineArray_Click", null, EventArgs.Empty);
+                dialog.Close();
+            };
+            timer.Start();
+            h.Click("arrayCopyToolStripMenuItem_Click");
+            timer.Dispose();
+            var points = h.Objects.Cast<Dot>().Select(d => (Math.Round(d.P1.X - first.X, 3), Math.Round(d.P1.Y - first.Y, 3))).OrderBy(p => p.Item2).ThenBy(p => p.Item1);
+            Assert.Equal(new[] { (0.0, 0.0), (10.0, 0.0), (20.0, 0.0), (0.0, 5.0), (10.0, 5.0), (20.0, 5.0) }, points);
+            Assert.Equal(6, TreeTexts().Length);
+        }
+
+        [Fact]
+        public void PagesAreMadeCopiedSwitchedAndDeletedAfterConfirmation()
+        {
+            ToolStripComboBox pages = h.Field<ToolStripComboBox>("toolStripComboBoxPage");
+            DrawDot(0, 0);
+            h.Click("newPageToolStripMenuItem_Click");
+            Assert.Equal(new[] { "Page 01", "Page 02" }, pages.Items.Cast<string>());
+            Assert.Equal(1, pages.SelectedIndex);
+            Assert.Empty(TreeTexts());
+            DrawDot(1, 1);
+            DrawDot(2, 2);
+            h.Click("copyPageToolStripMenuItem_Click");
+            Assert.Equal(2, pages.SelectedIndex);
+            Assert.Equal(2, TreeTexts().Length);
+
+            pages.SelectedIndex = 0;
+            Assert.Equal(new[] { "001\t[Dot]" }, TreeTexts());
+            Near(0, 0, ((Dot)h.Objects.Single()).P1);
+
+            pages.SelectedIndex = 1;
+            h.Messages.Answer = DialogResult.No;
+            h.Click("deletePageToolStripMenuItem_Click");
+            Assert.Equal("현재 선택된 Page 02를 삭제하시겠습니까?", h.Messages.Messages.Single());
+            Assert.Equal(3, pages.Items.Count);
+            h.Messages.Answer = DialogResult.Yes;
+            h.Click("deletePageToolStripMenuItem_Click");
+            Assert.Equal(new[] { "Page 01", "Page 02" }, pages.Items.Cast<string>());
+            Assert.Equal(2, h.Model.Layers.Count());
+            Assert.DoesNotContain(UtilUnit.logUnit.LogBuffer, item => item.type == LogUnit.eLogType.ALARM);
         }
     }
 }

@@ -1421,6 +1421,7 @@ namespace GUI
                     removePaintFromNodes(m_coll);
                     m_coll.Remove(e.Node);
                     paintSelectedNodes(m_coll);
+                    SelectDrawObjects(m_coll);
 
                     return;
                 }

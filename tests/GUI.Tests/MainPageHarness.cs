@@ -39,6 +39,7 @@ namespace GUI.Tests
         }
 
         private readonly string m_previousFolder;
+        private readonly ElteTo.Control.Dialog.MessageDlg m_previousMessageDlg = ElteTo.Control.Dialog.MessageDlg.messageDlg;
 
         public readonly MainPage Page;
         public readonly TestMessageDlg Messages = new TestMessageDlg();
@@ -79,6 +80,8 @@ namespace GUI.Tests
         {
             Page.Close();
             Page.Dispose();
+            Messages.Dispose();
+            ElteTo.Control.Dialog.MessageDlg.messageDlg = m_previousMessageDlg;
             Environment.CurrentDirectory = m_previousFolder;
         }
 
@@ -111,7 +114,17 @@ namespace GUI.Tests
 
         public T Field<T>(string name)
         {
-            return (T)typeof(MainPage).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Page);
+            return Field<T>(Page, name);
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        public static void SetField(object target, string name, object value)
+        {
+            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
         }
         #endregion
 

@@ -240,5 +240,139 @@ namespace GUI.Tests
             Assert.Equal(2, h.Model.Layers.Count());
             Assert.DoesNotContain(UtilUnit.logUnit.LogBuffer, item => item.type == LogUnit.eLogType.ALARM);
         }
+
+        [Fact]
+        public void TreeSelectionFollowsTheCanvasCtrlAndShiftSelectAndDropReordersSiblings()
+        {
+            Dot a = DrawDot(0, 0), b = DrawDot(10, 0), c = DrawDot(20, 0);
+            h.Click(P(10, 0));                                           // a click on the canvas
+            TreeNode[] nodes = h.Tree.Nodes[0].Nodes.Cast<TreeNode>().ToArray();
+            Assert.Equal(SystemColors.Highlight, nodes[1].BackColor);
+
+            h.Tree.SelectedNode = nodes[0];
+            Assert.Equal(new IDrawObject[] { a }, h.Model.SelectedObjects);
+            using (MainPageHarness.Hold(Keys.Control)) h.Tree.SelectedNode = nodes[2];
+            Assert.Equal(new IDrawObject[] { a, c }, h.Model.SelectedObjects);
+            using (MainPageHarness.Hold(Keys.Control)) h.Tree.SelectedNode = nodes[0];
+            Assert.Equal(new IDrawObject[] { c }, h.Model.SelectedObjects);    // Ctrl on a selected node drops it
+            h.Tree.SelectedNode = nodes[1];
+            h.Tree.SelectedNode = nodes[0];
+            using (MainPageHarness.Hold(Keys.Shift)) h.Tree.SelectedNode = nodes[2];
+            Assert.Equal(new IDrawObject[] { a, b, c }, h.Model.SelectedObjects);
+
+            // drag 003 onto 001: it becomes the first, the others move down
+            Rectangle target = nodes[0].Bounds;
+            Point screen = h.Tree.PointToScreen(new Point(target.X + target.Width / 2, target.Y + target.Height / 2));
+            var drop = new DragEventArgs(new DataObject(nodes[2]), 0, screen.X, screen.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+            h.Call("drawObjectsTreeView_DragOver", h.Tree, drop);
+            h.Call("drawObjectsTreeView_DragDrop", h.Tree, drop);
+            Assert.Equal(new[] { 20.0, 0.0, 10.0 }, h.Objects.Cast<Dot>().Select(d => Math.Round(d.P1.X)));
+            Assert.Equal(new[] { 0, 1, 2 }, h.Objects.Select(o => o.No));
+            Assert.Equal(new[] { "001\t[Dot]", "002\t[Dot]", "003\t[Dot]" }, TreeTexts());
+        }
+
+        [Fact]
+        public void TreeKeysMoveByTheOffsetRotateCopyPasteAndDelete()
+        {
+            DrawDot(0, 0);
+            DrawDot(10, 0);
+            ToolStripTextBox offset = h.Field<ToolStripTextBox>("toolStripTextBoxMoveOffset");
+            void Key(Keys keys) { h.Call("drawObjectsTreeView_KeyDown", h.Tree, new KeyEventArgs(keys)); }
+            void Press(char key) { h.Call("drawObjectsTreeView_KeyPress", h.Tree, new KeyPressEventArgs(key)); }
+            string Places() { return string.Join(" ", h.Objects.Cast<Dot>().Select(d => string.Format("{0:0},{1:0}", d.P1.X, d.P1.Y))); }
+
+            h.Click("selectAllToolStripMenuItem_Click");
+            offset.Text = "2";
+            Key(Keys.Up);
+            Key(Keys.Right);
+            Assert.Equal("2,2 12,2", Places());
+            Press('e');                                                  // +90 degrees about the middle
+            Assert.Equal("7,-3 7,7", Places());
+            Press('Q');
+            Assert.Equal("2,2 12,2", Places());
+            using (MainPageHarness.Hold(Keys.Control))
+            {
+                Key(Keys.Control | Keys.C);
+                Key(Keys.Control | Keys.V);
+                Key(Keys.Control | Keys.V);
+            }
+            Assert.Equal("2,2 12,2 5,5 15,5 8,8 18,8", Places());
+            Assert.Equal(6, TreeTexts().Length);
+            Key(Keys.Delete);                                            // the copied ones
+            Assert.Equal("5,5 15,5 8,8 18,8", Places());
+
+            offset.Text = "abc";
+            h.Call("toolStripTextBoxMoveOffset_Leave", offset, EventArgs.Empty);
+            Assert.Equal("0", offset.Text);
+            h.Click("selectAllToolStripMenuItem_Click");
+            Key(Keys.Down);
+            Assert.Equal("5,5 15,5 8,8 18,8", Places());
+        }
+
+        [Fact]
+        public void PropertyGridEditsRedrawAndANewParameterIdRecolours()
+        {
+            Dot dot = DrawDot(0, 0);
+            h.Click("lineToolStripMenuItem_Click");
+            h.Click(P(10, 0), P(20, 0));
+            h.Click("selectToolStripMenuItem_Click");
+            Color line = h.Objects[1].Color;
+            ElteTo.Scanner.UserControl.ScannerCanvas.ScannerCanvasUserCtrl.ScannerParams[2].Color = Color.Magenta;
+            h.Click(P(0, 0));
+            PropertyGrid grid = h.Field<PropertyGrid>("drawObjectPropertyGrid");
+            Assert.Same(dot, grid.SelectedObject);
+
+            // an edit as the grid makes it: the new value through the property, then the event
+            void Edit(string label, object value)
+            {
+                GridItem root = grid.SelectedGridItem;
+                while (root.Parent != null) root = root.Parent;
+                GridItem item = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Single(i => i.Label.TrimStart('\t') == label);
+                object old = item.Value;
+                item.PropertyDescriptor.SetValue(dot, value);
+                MainPageHarness.SetField(h.Canvas, "m_staticDirty", false);
+                h.Call("drawObjectPropertyGrid_PropertyValueChanged", grid, new PropertyValueChangedEventArgs(item, old));
+                Assert.True(MainPageHarness.Field<bool>(h.Canvas, "m_staticDirty"));   // redrawn
+            }
+            Edit("중심점[X,Y](mm)", new PointF(5, 5));
+            Near(5, 5, dot.P1);
+            Edit("Parameter ID", WeldingParameterIDEditor.eWeldingParamterID.ID3);
+            Assert.Equal(3, dot.ScannerParamID);
+            Assert.Equal(Color.Magenta, dot.Color);
+            Assert.Equal(line, h.Objects[1].Color);                     // ID 1 keeps its colour
+            Assert.DoesNotContain(UtilUnit.logUnit.LogBuffer, item => item.type == LogUnit.eLogType.ALARM);
+            h.Paint();
+        }
+
+        [Fact]
+        public void CanvasParamButtonOpensTheCanvasDialogOnTheTeachingCanvas()
+        {
+            h.Click("canvasParamToolStripMenuItem_Click");
+            using (var dialog = Application.OpenForms.OfType<ElteTo.Control.UserControl.Canvas.Dialog.CanvasCtrlDialog>().Single())
+            {
+                var zoom = MainPageHarness.Field<ElteTo.Control.UserControl.Utils.ZoomCtrl>(dialog, "zoomCtrl");
+                MainPageHarness.Field<TextBox>(zoom, "tbMaxZoom").Text = "3";
+                MainPageHarness.Call(zoom, zoom.GetType(), "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(3f, h.Canvas.MaxZoom);
+                dialog.Close();
+            }
+            Assert.Equal(3.0, Dao.SystemRecipe.CanvasZoomMax);
+        }
+
+        [Fact]
+        public void SnapButtonTogglesSnapModeAndTheStatusBarShowsThePointer()
+        {
+            ToolStripButton snap = h.Field<ToolStripButton>("toolStripButtonSnapMode");
+            h.Click("toolStripButtonSnapMode_Click");
+            Assert.Equal("Snap Mode : OFF", snap.Text);
+            Assert.Equal(Color.Black, snap.BackColor);
+            h.Click("toolStripButtonSnapMode_Click");
+            Assert.Equal("Snap Mode : ON", snap.Text);
+            Assert.Equal(Color.Red, snap.BackColor);
+
+            h.Mouse("OnMouseMove", 10, 20);
+            double[] shown = h.Field<ToolStripLabel>("toolStripMousePos").Text.Split(',').Select(double.Parse).ToArray();
+            Near(10, 20, P(shown[0], shown[1]));
+        }
     }
 }

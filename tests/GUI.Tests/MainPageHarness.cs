@@ -17,7 +17,8 @@ namespace GUI.Tests
     /// (src/bin/&lt;config&gt;/net48, where the README starts it), on a first start: the settings
     /// file under the tests' DATA_PATH (TestData) is removed, so the program copies it from the
     /// real template; the work recipe is then pointed into TestData/_config_recipe (emptied).
-    /// The page is shown (Load runs); the working folder is restored on Dispose.
+    /// The page is shown (Load runs); the working folder, the message box and the parameter
+    /// colours are restored on Dispose.
     /// Private handlers are driven through Call/Click, the teaching canvas through mouse events,
     /// MessageDlg questions are answered by Messages.
     /// </summary>
@@ -40,6 +41,7 @@ namespace GUI.Tests
 
         private readonly string m_previousFolder;
         private readonly ElteTo.Control.Dialog.MessageDlg m_previousMessageDlg = ElteTo.Control.Dialog.MessageDlg.messageDlg;
+        private readonly List<Color> m_previousColors = new List<Color>(WeldingParameterIDEditor.weldingColorList);
 
         public readonly MainPage Page;
         public readonly TestMessageDlg Messages = new TestMessageDlg();
@@ -82,6 +84,7 @@ namespace GUI.Tests
             Page.Dispose();
             Messages.Dispose();
             ElteTo.Control.Dialog.MessageDlg.messageDlg = m_previousMessageDlg;
+            WeldingParameterIDEditor.weldingColorList = m_previousColors;
             Environment.CurrentDirectory = m_previousFolder;
         }
 

@@ -503,6 +503,8 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
                 // Convert.ToInt16 throws for text that is not a whole number or lies outside the
                 // Int16 range; the catch turns this into the message box.
                 int iAngle = Convert.ToInt16(tbRotationAngle.Text);
+                // The track bar refuses an angle outside 0 to 360 before the set takes it.
+                trackBarAngle.Value = iAngle;
                 m_scannerParam.TiltingAngle = iAngle;
                 lbAngle.Text = tbRotationAngle.Text;
                 ApplyRotationAngle(iAngle);

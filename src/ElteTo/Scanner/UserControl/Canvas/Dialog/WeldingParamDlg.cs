@@ -378,12 +378,32 @@ public class WeldingParamDlg : FormBase
     {
         // Clones again so that pasting into several sets never makes them share one object.
         m_scannerParams[m_selectedIndex - 1] = m_copyParam.Clone();
+        // The pasted set keeps its own number; btnOk_Click colours by No.
+        m_scannerParams[m_selectedIndex - 1].No = m_selectedIndex - 1;
         ScannerParamToDialog(m_selectedIndex);
     }
 
     private void btnImport_Click(object sender, EventArgs e)
     {
+        try
+        {
+            OpenFileDialog ofd = new();
+            ofd.DefaultExt = "lsp";
+            ofd.Filter = "TELVIZO Param 파일 (*.lsp)|*.lsp";
+            ofd.Title = "TELVIZO Param 파일 열기";
 
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                if (ofd.FileName.Substring(ofd.FileName.LastIndexOf('.')) != ".lsp")
+                    throw new Exception("ERR_MAIN_PAGE_NOT_TELVIZO_TYPE_FILE");
+
+                LoadParam(ofd.FileName, m_selectedIndex);
+            }
+        }
+        catch (Exception ee)
+        {
+            UtilUnit.logUnit.SetLog(LogUnit.eLogType.ALARM, System.Reflection.MethodBase.GetCurrentMethod().Name, ee.Message, LogUnit.eLogLevel.MIDDLE);
+        }
     }
 
     private void btnExport_Click(object sender, EventArgs e)
@@ -427,6 +447,8 @@ public class WeldingParamDlg : FormBase
                     throw new Exception("ERR_MAIN_PAGE_NOT_TELVIZO_TYPE_FILE");
 
                 LoadAllParam(ofd.FileName);
+                // Shows the loaded set, so the next commit does not write the old fields into it.
+                ScannerParamToDialog(m_selectedIndex);
             }
         }
         catch (Exception ee)
@@ -487,6 +509,27 @@ public class WeldingParamDlg : FormBase
         {
             throw ee;
         }
+    }
+    /// <summary>
+    /// Reads the set of a file that SaveParam wrote (the first one, if it holds more) into set
+    /// selectedIndex and shows it; the other sets stay as they are. LoadAllParam does the reading
+    /// into a scratch list.
+    /// </summary>
+    void LoadParam(string fileName, int selectedIndex)
+    {
+        List<ScannerParam> scannerParams = m_scannerParams;
+        try
+        {
+            m_scannerParams = new();
+            LoadAllParam(fileName);
+            scannerParams[selectedIndex - 1] = m_scannerParams[0];
+            scannerParams[selectedIndex - 1].No = selectedIndex - 1;
+        }
+        finally
+        {
+            m_scannerParams = scannerParams;
+        }
+        ScannerParamToDialog(selectedIndex);
     }
     public void SaveAllParam(string fileName)
     {
@@ -692,6 +735,9 @@ public class WeldingParamDlg : FormBase
         if (DialogResult.OK == dlg.ShowDialog())
         {
             m_scannerParams[m_selectedIndex - 1] = ScannerCanvasUserCtrl.ScannerParams[m_selectedIndex - 1].Clone();
+            // The editor's setting is also a check box here; showing it keeps the next commit from
+            // writing the old state back.
+            ckbZigZagEnabled.Checked = m_scannerParams[m_selectedIndex - 1].ZigzagWobbelEnable;
         }
         else
         {

@@ -55,27 +55,34 @@ namespace GUI.Tests
             m_previousFolder = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Path.GetFullPath(Path.Combine(testFolder, "..", "..", "..", "..", "..", "src", "bin", config, "net48"));
 
-            DataPath = Path.GetFullPath(ConfigurationManager.AppSettings.Get("DATA_PATH"));
-            SettingsFile = Path.Combine(DataPath, RecipeExIds.SETTING_DIR, RecipeExIds.SYSTEM_PARAMETER);
-            RecipeFolder = Path.Combine(DataPath, RecipeExIds.RECIPE_DIR);
-            WorkRecipeFile = Path.Combine(RecipeFolder, RecipeExIds.TEACHING_EDITOR_RECIPE);
-            File.Delete(SettingsFile);
-            if (Directory.Exists(RecipeFolder)) Directory.Delete(RecipeFolder, true);
-            Directory.CreateDirectory(RecipeFolder);
-            UtilUnit.logUnit.LogBuffer.Clear();
+            try
+            {
+                DataPath = Path.GetFullPath(ConfigurationManager.AppSettings.Get("DATA_PATH"));
+                SettingsFile = Path.Combine(DataPath, RecipeExIds.SETTING_DIR, RecipeExIds.SYSTEM_PARAMETER);
+                RecipeFolder = Path.Combine(DataPath, RecipeExIds.RECIPE_DIR);
+                WorkRecipeFile = Path.Combine(RecipeFolder, RecipeExIds.TEACHING_EDITOR_RECIPE);
+                File.Delete(SettingsFile);
+                if (Directory.Exists(RecipeFolder)) Directory.Delete(RecipeFolder, true);
+                Directory.CreateDirectory(RecipeFolder);
+                UtilUnit.logUnit.LogBuffer.Clear();
+                ElteTo.Control.Dialog.MessageDlg.messageDlg = Messages;
 
-            // Program.Main
-            new Dao().Initialize();
-            Dao.SystemRecipe.WorkRecipeFile = WorkRecipeFile;
-            Dao.WeldingLinesRecipe.CreateScannerParams();
-            for (int i = 0; i < ScannerCanvasUserCtrl.ScannerParams.Count; i++)
-                WeldingParameterIDEditor.UpdateColorList(i, ScannerCanvasUserCtrl.ScannerParams[i].Color);
-            ElteTo.Control.Dialog.MessageDlg.messageDlg = Messages;
-
-            Page = new MainPage();
-            Page.UpdateDefaultField(new List<VisionCommon.ChildBufRowCol>());
-            Page.Show();
-            Application.DoEvents();
+                // as Program.Main
+                new Dao().Initialize();
+                Dao.SystemRecipe.WorkRecipeFile = WorkRecipeFile;
+                Dao.WeldingLinesRecipe.CreateScannerParams();
+                for (int i = 0; i < ScannerCanvasUserCtrl.ScannerParams.Count; i++)
+                    WeldingParameterIDEditor.UpdateColorList(i, ScannerCanvasUserCtrl.ScannerParams[i].Color);
+                Page = new MainPage();
+                Page.UpdateDefaultField(new List<VisionCommon.ChildBufRowCol>());
+                Page.Show();
+                Application.DoEvents();
+            }
+            catch
+            {
+                Restore();
+                throw;
+            }
         }
 
         public void Dispose()
@@ -83,6 +90,11 @@ namespace GUI.Tests
             Page.Close();
             Page.Dispose();
             Messages.Dispose();
+            Restore();
+        }
+
+        private void Restore()
+        {
             ElteTo.Control.Dialog.MessageDlg.messageDlg = m_previousMessageDlg;
             WeldingParameterIDEditor.weldingColorList = m_previousColors;
             Environment.CurrentDirectory = m_previousFolder;

@@ -64,8 +64,9 @@ namespace GUI.Tests
         {
             // the first start copied the settings template, which names the work recipe and the image
             Assert.Contains("ScannerFieldImageFile", File.ReadAllText(h.SettingsFile));
-            Assert.NotNull(h.Page.ScannerCanvasCtrlAutoPage.Canvas);
-            Assert.Equal(new Size(400, 400), h.Model.CanvasImage.Size);      // the placeholder, at the default ratio 1
+            // both canvases show the field image: the placeholder, at the default ratio 1
+            Assert.Equal(new Size(400, 400), h.Model.CanvasImage.Size);
+            Assert.Equal(new Size(400, 400), h.Page.ScannerCanvasCtrlAutoPage.Model.CanvasImage.Size);
             Assert.Equal(new[] { "Root" }, h.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             ToolStripComboBox pages = h.Field<ToolStripComboBox>("toolStripComboBoxPage");
             Assert.Equal("Page 01", pages.Text);

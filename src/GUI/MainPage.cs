@@ -2808,7 +2808,9 @@ namespace GUI
             // 
             this.drawObjectPropertyGrid.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(55)))), ((int)(((byte)(55)))));
             this.drawObjectPropertyGrid.CategoryForeColor = System.Drawing.Color.White;
+            typeof(System.Windows.Forms.PropertyGrid).GetProperty("CategorySplitterColor")?.SetValue(this.drawObjectPropertyGrid, System.Drawing.Color.FromArgb(((int)(((byte)(67)))), ((int)(((byte)(67)))), ((int)(((byte)(67)))))); // not in Mono's PropertyGrid
             this.drawObjectPropertyGrid.CommandsLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(155)))), ((int)(((byte)(255)))));
+            typeof(System.Windows.Forms.PropertyGrid).GetProperty("DisabledItemForeColor")?.SetValue(this.drawObjectPropertyGrid, System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))))); // not in Mono's PropertyGrid
             this.drawObjectPropertyGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.drawObjectPropertyGrid.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.749999F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
             this.drawObjectPropertyGrid.HelpBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(55)))), ((int)(((byte)(55)))));
@@ -2819,6 +2821,7 @@ namespace GUI
             this.drawObjectPropertyGrid.Size = new System.Drawing.Size(255, 547);
             this.drawObjectPropertyGrid.TabIndex = 0;
             this.drawObjectPropertyGrid.ViewBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(55)))), ((int)(((byte)(55)))));
+            typeof(System.Windows.Forms.PropertyGrid).GetProperty("ViewBorderColor")?.SetValue(this.drawObjectPropertyGrid, System.Drawing.Color.FromArgb(((int)(((byte)(18)))), ((int)(((byte)(18)))), ((int)(((byte)(18)))))); // not in Mono's PropertyGrid
             this.drawObjectPropertyGrid.ViewForeColor = System.Drawing.Color.White;
             this.drawObjectPropertyGrid.PropertyValueChanged += new System.Windows.Forms.PropertyValueChangedEventHandler(this.drawObjectPropertyGrid_PropertyValueChanged);
             // 

@@ -28,19 +28,22 @@ namespace GUI.Tests
         [Fact]
         public void SettingsStoreReadsWritesAndFallsBackToDefaults()
         {
-            string path = WriteSettings("{ \"LogLevel\": \"LOW\", \"MarkSpeed\": \"100\" }");
+            string path = WriteSettings("{ \"LogLevel\": \"LOW\", \"CanvasGridSpace\": \"7.5\", \"CanvasZoomMax\": \"abc\" }");
+            new Dao().Initialize();
 
-            Assert.Equal("LOW", TELVIZORecipeHelper.GetValue("LogLevel", "HIGH").ToString());
-            Assert.Equal(7, TELVIZORecipeHelper.GetValue("Missing", 7));
+            Assert.Equal(LogUnit.eLogLevel.LOW, Dao.SystemRecipe.LogLevel);
+            Assert.Equal(7.5, Dao.SystemRecipe.CanvasGridSpace);
+            Assert.Equal(10, Dao.SystemRecipe.CanvasZoomMax);   // text that does not parse
+            Assert.True(Dao.SystemRecipe.EnableCanvasGrid);      // a missing key
 
-            TELVIZORecipeHelper.SaveValues("MarkSpeed", 2.5);     // replaces the entry
-            TELVIZORecipeHelper.SaveValues("EnableDebugMode", false); // adds one
-            Assert.Equal("2.5", TELVIZORecipeHelper.GetValue("MarkSpeed", 0.0).ToString());
-            Assert.Equal("False", TELVIZORecipeHelper.GetValue("EnableDebugMode", true).ToString());
+            Dao.SystemRecipe.CanvasGridSpace = 2.5;               // replaces the entry
+            Dao.SystemRecipe.CanvasZoomMin = 0.5;                 // adds one
+            Assert.Equal(2.5, Dao.SystemRecipe.CanvasGridSpace);
+            Assert.Equal(0.5, Dao.SystemRecipe.CanvasZoomMin);
             Assert.Contains("\"LogLevel\": \"LOW\"", File.ReadAllText(path));
 
             WriteSettings("not json");
-            Assert.Equal("HIGH", TELVIZORecipeHelper.GetValue("LogLevel", "HIGH"));
+            Assert.Equal(10, Dao.SystemRecipe.CanvasGridSpace);
         }
 
         [Fact]

@@ -64,6 +64,8 @@ namespace GUI.Tests
                 File.Delete(SettingsFile);
                 if (Directory.Exists(RecipeFolder)) Directory.Delete(RecipeFolder, true);
                 Directory.CreateDirectory(RecipeFolder);
+                // the field-scan data is a singleton: none is left from an earlier MainPage, as in a new process
+                RecipeFieldScan.Instance.LoadFieldHelper(Path.Combine(RecipeFolder, "FieldHelper.json"), 0);
                 UtilUnit.logUnit.LogBuffer.Clear();
                 ElteTo.Control.Dialog.MessageDlg.messageDlg = Messages;
 

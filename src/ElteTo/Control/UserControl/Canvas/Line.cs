@@ -1,11 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Design;
 using System.Windows.Forms;
-using System.Xml;
-using ElteTo.Common;
 
 namespace ElteTo.Control.UserControl.Canvas
 {
@@ -87,50 +82,17 @@ namespace ElteTo.Control.UserControl.Canvas
 
     /// <summary>
     /// A straight weld line from P1 to P2; the weld runs from P1 (square grip) to P2 (triangle).
+    /// The shared two-point members are in TwoPointObject.
     /// </summary>
-    public class Line : DrawObjectBase, IDrawObject, ISerialize
+    public class Line : TwoPointObject
     {
-        static int ThresholdPixel = 6;
-
-        protected UnitPoint m_p1;
-        protected UnitPoint m_p2;
-        private int m_no;
-        private string m_type;
-        private bool m_enabled = true;
-        private int m_scannerParamNo = 0;
-
         public static string ObjectType { get { return "Line"; } }
 
         public Line()
         {
         }
 
-        [Browsable(false)]
-        public UnitPoint P1
-        {
-            get { return m_p1; }
-            set { m_p1 = value; }
-        }
-
-        [Browsable(false)]
-        public UnitPoint P2
-        {
-            get { return m_p2; }
-            set { m_p2 = value; }
-        }
-
-        public override void InitializeFromModel(UnitPoint point, DrawingLayer layer, ISnapPoint snap)
-        {
-            P1 = P2 = point;
-            Width = layer.Width;
-            Color = layer.Color;
-            Selected = true;
-        }
-
-        private static float ThresholdWidth(ICanvas canvas, float objectwidth)
-        {
-            return ThresholdWidth(canvas, objectwidth, ThresholdPixel);
-        }
+        protected override string ObjectTypeName { get { return ObjectType; } }
 
         /// <summary>
         /// Hit tolerance in units: half the pen width, but never less than pixelwidth screen pixels.
@@ -141,195 +103,15 @@ namespace ElteTo.Control.UserControl.Canvas
             return (float)Math.Max(objectwidth / 2, threshold);
         }
 
-        public virtual void Copy(Line acopy)
-        {
-            base.Copy(acopy);
-            P1 = acopy.P1;
-            P2 = acopy.P2;
-            Type = acopy.Type;
-            m_no = acopy.m_no;
-            ScannerParamNo = acopy.ScannerParamNo;
-            Enabled = acopy.Enabled;
-            Selected = acopy.Selected;
-        }
-
-        #region 속성
-        [Browsable(true)]
-        [ReadOnly(true)]
-        [CustomSortedCategory("Boundary", 1, 6)]
-        [CustomSortedDisplayName("Left,Bottom,Right,Top", 1, 1)]
-        [Description("Boundary of Object")]
-        [TypeConverter(typeof(RectangleFConverter))]
-        [System.Text.Json.Serialization.JsonIgnore]
-        public RectangleF ClientRect
-        {
-            get { lock (this) { return ScreenUtils.GetRect(P1, P2, 0); } }
-        }
-
-        [Browsable(true)]
-        [ReadOnly(false)]
-        [CustomSortedCategory("Geometry", 3, 6)]
-        [CustomSortedDisplayName("Start[X,Y](mm)", 1, 6)]
-        [Description("Starting Point Of Drawing Object")]
-        [TypeConverter(typeof(PointFConverter))]
-        [XmlSerializable]
-        public PointF PF1
-        {
-            get { lock (this) { return P1.Point; } }
-            set { lock (this) { P1 = new UnitPoint(value); } }
-        }
-
-        [Browsable(true)]
-        [ReadOnly(false)]
-        [CustomSortedCategory("Geometry", 3, 6)]
-        [CustomSortedDisplayName("End[X,Y](mm)", 2, 6)]
-        [Description("Ending Point Of Drawing Object")]
-        [TypeConverter(typeof(PointFConverter))]
-        [XmlSerializable]
-        public PointF PF2
-        {
-            get { lock (this) { return P2.Point; } }
-            set { lock (this) { P2 = new UnitPoint(value); } }
-        }
-
-        [Browsable(true)]
-        [ReadOnly(false)]
-        [CustomSortedCategory("Geometry", 3, 6)]
-        [CustomSortedDisplayName("Angle(degree)", 3, 6)]
-        [Description("Angle Of Drawing Object")]
-        [System.Text.Json.Serialization.JsonIgnore]
-        public float Angle
-        {
-            get { return (float)Math.Round(HitUtil.RadiansToDegrees(HitUtil.LineAngleR(P1, P2, 0)), 3); }
-            // A delta about P1: P1 stays and P2 swings to the new angle.
-            set { Rotate(value - Angle, P1); }
-        }
-
-        [Browsable(true)]
-        [ReadOnly(false)]
-        [CustomSortedCategory("Geometry", 3, 6)]
-        [CustomSortedDisplayName("Line Length(mm)", 4, 6)]
-        [Description("Length of Drawing Object")]
-        [System.Text.Json.Serialization.JsonIgnore]
-        public double Distance
-        {
-            get { return Math.Round(HitUtil.Distance(P1, P2), 3); }
-            set { MakeLength((float)value); }
-        }
-
-        [Browsable(true)]
-        [ReadOnly(false)]
-        [CustomSortedCategory("Geometry", 3, 6)]
-        [CustomSortedDisplayName("Lock", 5, 6)]
-        [Description("Lock")]
-        [XmlSerializable]
-        public bool Lock
-        {
-            get { return Locked; }
-            set { Locked = value; }
-        }
-
-        [Browsable(true)]
-        [ReadOnly(false)]
-        [CustomSortedCategory("Geometry", 3, 6)]
-        [CustomSortedDisplayName("Enable Mark", 6, 6)]
-        [Description("Enable Mark")]
-        [XmlSerializable]
-        public bool Enabled
-        {
-            get { return m_enabled; }
-            set { m_enabled = value; }
-        }
-
-        [Browsable(false)]
-        [TypeConverter(typeof(PointFConverter))]
-        [System.Text.Json.Serialization.JsonIgnore]
-        public PointF MiddlePoint
-        {
-            get { return HitUtil.LineMidpoint(P1, P2).Point; }
-            set { Move(new UnitPoint(value.X - MiddlePoint.X, value.Y - MiddlePoint.Y)); }
-        }
-
-        [Browsable(false)]
-        [XmlSerializable]
-        public int ScannerParamNo
-        {
-            get { return m_scannerParamNo; }
-            set { m_scannerParamNo = value; }
-        }
-
-        [Browsable(false)]
-        [XmlSerializable]
-        public new int ScannerParamID
-        {
-            // The one-based view of the zero-based ScannerParamNo.
-            get { return m_scannerParamNo + 1; }
-            set { m_scannerParamNo = value - 1; }
-        }
-
-        [Browsable(true)]
-        [ReadOnly(false)]
-        [CustomSortedCategory("Pen", 2, 6)]
-        [CustomSortedDisplayName("Parameter ID", 1, 1)]
-        [Description("Welding Paramter ID")]
-        [Editor(typeof(WeldingParameterIDEditor.WeldingParamterNoUITypeEditor), typeof(UITypeEditor))]
-        [XmlSerializable]
-        public WeldingParameterIDEditor.eWeldingParamterID WeldingParameterID
-        {
-            get { return (WeldingParameterIDEditor.eWeldingParamterID)ScannerParamID; }
-            set { ScannerParamID = (int)value; }
-        }
-
-        [Browsable(false)]
-        [XmlSerializable]
-        public int No
-        {
-            get { return m_no; }
-            set { m_no = value; }
-        }
-
-        [Browsable(false)]
-        [XmlSerializable]
-        public string Type
-        {
-            // Always the class constant, also for the LineEdit tool: a drawn line is a "Line".
-            get { m_type = ObjectType; return m_type; }
-            set { m_type = value; }
-        }
-
-        [Browsable(false)]
-        public UnitPoint RepeatStartingPoint
-        {
-            get { return P2; }
-        }
-        #endregion
-
         #region IDrawObject
-        public virtual IDrawObject Clone()
+        public override IDrawObject Clone()
         {
             Line acopy = new Line();
             acopy.Copy(this);
             return acopy;
         }
 
-        public RectangleF GetBoundingRect(ICanvas canvas)
-        {
-            return ScreenUtils.GetRect(P1, P2, ThresholdWidth(canvas, Width));
-        }
-
-        public bool PointInObject(ICanvas canvas, UnitPoint point)
-        {
-            return HitUtil.IsPointInLine(P1, P2, point, ThresholdWidth(canvas, Width));
-        }
-
-        public bool ObjectInRectangle(ICanvas canvas, RectangleF rect, bool anyPoint)
-        {
-            if (anyPoint)
-                return HitUtil.LineIntersectWithRect(P1, P2, rect);
-            return rect.Contains(GetBoundingRect(canvas));
-        }
-
-        public virtual void Draw(ICanvas canvas, RectangleF unitrect)
+        public override void Draw(ICanvas canvas, RectangleF unitrect)
         {
             // The welding parameter's colour overrides the layer colour.
             Color color = WeldingParameterIDEditor.weldingColorList[(int)WeldingParameterID - 1];
@@ -348,156 +130,9 @@ namespace ElteTo.Control.UserControl.Canvas
             }
         }
 
-        public virtual void OnMouseMove(ICanvas canvas, UnitPoint point)
+        protected override INodePoint CreateNodePoint(bool p1)
         {
-            // Control snaps the end to 45-degree steps about P1.
-            if (System.Windows.Forms.Control.ModifierKeys == Keys.Control)
-                point = HitUtil.OrthoPointD(P1, point, 45);
-            P2 = point;
-        }
-
-        /// <summary>
-        /// The press after InitializeFromModel sets the end point and completes the line.
-        /// </summary>
-        public virtual eDrawObjectMouseDown OnMouseDown(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
-        {
-            Selected = false;
-            if (System.Windows.Forms.Control.ModifierKeys == Keys.Control)
-                point = HitUtil.OrthoPointD(P1, point, 45);
-            P2 = point;
-            return eDrawObjectMouseDown.Done;
-        }
-
-        public void OnMouseUp(ICanvas canvas, UnitPoint point, ISnapPoint snappoint)
-        {
-        }
-
-        public void OnKeyDown(ICanvas canvas, KeyEventArgs e)
-        {
-        }
-
-        public INodePoint NodePoint(ICanvas canvas, UnitPoint point)
-        {
-            if (Locked) return null;
-            float threshold = ThresholdWidth(canvas, Width);
-            if (HitUtil.CircleHitPoint(P1, threshold, point)) return new NodePointLine(this, NodePointLine.ePoint.P1);
-            if (HitUtil.CircleHitPoint(P2, threshold, point)) return new NodePointLine(this, NodePointLine.ePoint.P2);
-            return null;
-        }
-
-        public ISnapPoint SnapPoint(ICanvas canvas, UnitPoint point, List<IDrawObject> otherobjs, Type[] runningsnaptypes, Type usersnaptype)
-        {
-            return SnapPoint(canvas, this, P1, P2, ThresholdWidth(canvas, Width), point, otherobjs, runningsnaptypes, usersnaptype);
-        }
-
-        /// <summary>
-        /// Snap points of a straight path p1-p2 (also used by SnowMan). Running snap types are tried
-        /// in order and need the cursor within threshold of the point; an intersection is taken
-        /// with the first other Line in otherobjs. Without running snaps, the user snap type is
-        /// used wherever the cursor is.
-        /// </summary>
-        internal static ISnapPoint SnapPoint(ICanvas canvas, IDrawObject owner, UnitPoint p1, UnitPoint p2, float threshold, UnitPoint point, List<IDrawObject> otherobjs, Type[] runningsnaptypes, Type usersnaptype)
-        {
-            UnitPoint midpoint = HitUtil.LineMidpoint(p1, p2);
-            if (runningsnaptypes != null)
-            {
-                foreach (Type type in runningsnaptypes)
-                {
-                    if (type == typeof(VertextSnapPoint))
-                    {
-                        if (HitUtil.CircleHitPoint(p1, threshold, point)) return new VertextSnapPoint(canvas, owner, p1);
-                        if (HitUtil.CircleHitPoint(p2, threshold, point)) return new VertextSnapPoint(canvas, owner, p2);
-                    }
-                    if (type == typeof(MidpointSnapPoint) && HitUtil.CircleHitPoint(midpoint, threshold, point))
-                        return new MidpointSnapPoint(canvas, owner, midpoint);
-                    if (type == typeof(IntersectSnapPoint))
-                    {
-                        UnitPoint iPoint = IntersectPoint(owner, p1, p2, otherobjs);
-                        if (iPoint != UnitPoint.Empty && HitUtil.CircleHitPoint(iPoint, threshold, point))
-                            return new IntersectSnapPoint(canvas, owner, iPoint);
-                    }
-                }
-                return null;
-            }
-            if (usersnaptype == typeof(VertextSnapPoint))
-                return new VertextSnapPoint(canvas, owner, HitUtil.Distance(point, p1) <= HitUtil.Distance(point, p2) ? p1 : p2);
-            if (usersnaptype == typeof(MidpointSnapPoint))
-                return new MidpointSnapPoint(canvas, owner, midpoint);
-            if (usersnaptype == typeof(IntersectSnapPoint))
-            {
-                UnitPoint iPoint = IntersectPoint(owner, p1, p2, otherobjs);
-                return iPoint == UnitPoint.Empty ? null : new IntersectSnapPoint(canvas, owner, iPoint);
-            }
-            if (usersnaptype == typeof(NearestSnapPoint) || usersnaptype == typeof(PerpendicularSnapPoint))
-            {
-                UnitPoint nearpoint = HitUtil.NearestPointOnLine(p1, p2, point);
-                if (nearpoint == UnitPoint.Empty) return null;
-                if (usersnaptype == typeof(NearestSnapPoint)) return new NearestSnapPoint(canvas, owner, nearpoint);
-                return new PerpendicularSnapPoint(canvas, owner, nearpoint);
-            }
-            return null;
-        }
-
-        /// <summary>
-        /// Where p1-p2 crosses the first other Line in otherobjs, or Empty.
-        /// </summary>
-        private static UnitPoint IntersectPoint(IDrawObject owner, UnitPoint p1, UnitPoint p2, List<IDrawObject> otherobjs)
-        {
-            Line otherline = Utils.FindObjectTypeInList(owner, otherobjs, typeof(Line)) as Line;
-            if (otherline == null) return UnitPoint.Empty;
-            return HitUtil.LinesIntersectPoint(p1, p2, otherline.P1, otherline.P2);
-        }
-
-        public void Move(UnitPoint offset)
-        {
-            m_p1.X += offset.X;
-            m_p1.Y += offset.Y;
-            m_p2.X += offset.X;
-            m_p2.Y += offset.Y;
-        }
-
-        public void Rotate(float angle, UnitPoint center)
-        {
-            P1 = HitUtil.RotatePoint(angle, P1, center);
-            P2 = HitUtil.RotatePoint(angle, P2, center);
-        }
-
-        /// <summary>
-        /// Keeps P1 and the direction, and puts P2 at the given distance from P1.
-        /// </summary>
-        public void MakeLength(float length)
-        {
-            double angle = HitUtil.LineAngleR(P1, P2, 0);
-            P2 = new UnitPoint(P1.X + length * Math.Cos(angle), P1.Y + length * Math.Sin(angle));
-        }
-
-        public virtual string GetInfoAsString()
-        {
-            return string.Format("{1:D3} {0}@{2},{3} - L={4:f4} <{5:f4}", Type, No + 1, P1.PosAsString(), P2.PosAsString(), Distance, Angle);
-        }
-
-        public void GetObjectData(XmlWriter wr)
-        {
-            wr.WriteStartElement(Type);
-            XmlUtil.WriteProperties(this, wr);
-            wr.WriteEndElement();
-        }
-
-        public string GetObjectData()
-        {
-            string jsondata = string.Empty;
-            System.Text.Json.JsonSerializerOptions options = new System.Text.Json.JsonSerializerOptions { WriteIndented = true };
-            // Failures are swallowed and give an empty string, as in the other draw objects.
-            try
-            {
-                jsondata += System.Text.Json.JsonSerializer.Serialize<Line>(this, options);
-            }
-            catch { }
-            return jsondata;
-        }
-
-        public void AfterSerializedIn()
-        {
+            return new NodePointLine(this, p1 ? NodePointLine.ePoint.P1 : NodePointLine.ePoint.P2);
         }
         #endregion
     }

@@ -18,6 +18,8 @@ namespace GUI
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An error that leaves an event handler is shown as a notice, and the program goes on.
+            Application.ThreadException += (sender, e) => ElteTo.Control.Dialog.MessageDlg.messageDlg.RunDlg(e.Exception.Message, true, ElteTo.Control.Dialog.MessageDlg.DialogMode.MODAL);
 
             new DB.Dao().Initialize();
 

@@ -272,6 +272,11 @@ namespace GUI.Tests
                 var grid = Field<GridCtrl>(dialog, "gridCtrl");
                 Field<TextBox>(grid, "tbGridSpacing").Text = "2.5";
                 Call(grid, typeof(GridCtrl), "btnOK_Click", null, EventArgs.Empty);
+                Field<TextBox>(grid, "tbGridSpacing").Text = "x";   // refused: the accepted 2.5 stays
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms) if (box.GetType().Name.Contains("MessageBox")) { closer.Stop(); box.Close(); break; } };
+                closer.Start();
+                Call(grid, typeof(GridCtrl), "btnOK_Click", null, EventArgs.Empty);
 
                 var layers = Field<LayerColorCtrl>(dialog, "layerCtrl");
                 layers.InitializeVariable(Color.Navy, Color.Gray, Color.Yellow, true);

@@ -16,8 +16,7 @@ namespace ElteTo.Control.UserControl.Utils
         {
             get
             {
-                // Holds the last value read from the text box on OK, or the value given to
-                // InitializeVariable.
+                // Holds the last value accepted on OK, or the value given to InitializeVariable.
                 return m_gridSpacing;
             }
         }
@@ -100,8 +99,9 @@ namespace ElteTo.Control.UserControl.Utils
         {
             try
             {
-                if (double.TryParse(tbGridSpacing.Text, out m_gridSpacing))
+                if (double.TryParse(tbGridSpacing.Text, out double gridSpacing))
                 {
+                    m_gridSpacing = gridSpacing;
                     // The grid layer spaces its lines the same in X and Y.
                     m_canvasCtrl.Model.GridLayer.Spacing = new SizeF((float)m_gridSpacing, (float)m_gridSpacing);
                     m_canvasCtrl.DoInvalidate(true);

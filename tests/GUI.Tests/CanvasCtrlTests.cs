@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DB;
 using ElteTo.Control.UserControl.Canvas;
@@ -12,6 +11,7 @@ using ElteTo.Control.UserControl.Canvas.Dialog;
 using ElteTo.Control.UserControl.Utils;
 using ElteTo.Scanner.UserControl.ScannerCanvas;
 using Xunit;
+using static GUI.Tests.MainPageHarness;
 
 namespace GUI.Tests
 {
@@ -46,13 +46,6 @@ namespace GUI.Tests
         private List<IDrawObject> Objects { get { return m_scu.Objects; } }
 
         #region helpers
-        private static object Call(object target, Type type, string name, params object[] args)
-        {
-            MethodInfo method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            try { return method.Invoke(target, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
         private void Mouse(string name, double x, double y)
         {
             PointF p = Canvas.ToScreen(new UnitPoint(x, y));
@@ -108,11 +101,6 @@ namespace GUI.Tests
         {
             Assert.Equal(x, p.X, 3);
             Assert.Equal(y, p.Y, 3);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
         #endregion
 
@@ -273,10 +261,7 @@ namespace GUI.Tests
                 Field<TextBox>(grid, "tbGridSpacing").Text = "2.5";
                 Call(grid, typeof(GridCtrl), "btnOK_Click", null, EventArgs.Empty);
                 Field<TextBox>(grid, "tbGridSpacing").Text = "x";   // refused: the accepted 2.5 stays
-                var closer = new Timer { Interval = 200 };
-                closer.Tick += (s, e) => { foreach (Form box in Application.OpenForms) if (box.GetType().Name.Contains("MessageBox")) { closer.Stop(); box.Close(); break; } };
-                closer.Start();
-                Call(grid, typeof(GridCtrl), "btnOK_Click", null, EventArgs.Empty);
+                Assert.Single(WithModal(() => Call(grid, typeof(GridCtrl), "btnOK_Click", null, EventArgs.Empty), box => box.Close()));
 
                 var layers = Field<LayerColorCtrl>(dialog, "layerCtrl");
                 layers.InitializeVariable(Color.Navy, Color.Gray, Color.Yellow, true);
@@ -310,7 +295,7 @@ namespace GUI.Tests
                 Field<TextBox>(dialog, "tbLineArrayRowCount").Text = "2";
                 Field<TextBox>(dialog, "tbWidthPerArray").Text = "10";
                 Field<TextBox>(dialog, "tbHeightPerArray").Text = "5";
-                typeof(ArrayCopyDialog).GetField("m_canvas", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, Canvas);
+                SetField(dialog, "m_canvas", Canvas);
 
                 Canvas.CommandDeselectAll();
                 Assert.ThrowsAny<Exception>(() => Call(dialog, typeof(ArrayCopyDialog), "btnCopyLineArray_Click", null, EventArgs.Empty));

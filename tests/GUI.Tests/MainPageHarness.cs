@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DB;
@@ -176,6 +177,35 @@ namespace GUI.Tests
             using (Bitmap bmp = new Bitmap(Canvas.Width, Canvas.Height))
             using (Graphics g = Graphics.FromImage(bmp))
                 Call(Canvas, typeof(System.Windows.Forms.Control), "OnPaint", new PaintEventArgs(g, Canvas.ClientRectangle));
+        }
+        #endregion
+
+        #region Modal windows
+        // Runs the code while a UI timer hands each modal window it opens to answer, once each
+        // (windows open before are left alone), and returns those windows. Mono runs one timer's
+        // Tick at a time, so a window opened from inside answer needs its own WithModal. A failure
+        // inside answer closes the window and is rethrown here.
+        public static List<Form> WithModal(Action run, Action<Form> answer)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var seen = new List<Form>();
+            Exception error = null;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f) && !seen.Contains(f)).ToList())
+                    {
+                        seen.Add(f);
+                        try { answer(f); }
+                        catch (Exception ex) { error = ex; f.Close(); }
+                    }
+                };
+                timer.Start();
+                run();
+            }
+            if (error != null) throw error;
+            return seen;
         }
         #endregion
 

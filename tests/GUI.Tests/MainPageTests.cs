@@ -190,22 +190,16 @@ namespace GUI.Tests
             UnitPoint first = DrawDot(0, 0).P1;
             h.Click("selectAllToolStripMenuItem_Click");
             // the dialog is modal: it is filled and its copy button pressed while it is open
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
+            var opened = MainPageHarness.WithModal(() => h.Click("arrayCopyToolStripMenuItem_Click"), dialog =>
             {
-                var dialog = Application.OpenForms.OfType<ElteTo.Control.UserControl.Canvas.Dialog.ArrayCopyDialog>().FirstOrDefault();
-                if (dialog == null) return;
-                timer.Stop();
                 string[] values = { "3", "2", "10", "5" };
                 string[] boxes = { "tbLineArrayColumnCount", "tbLineArrayRowCount", "tbWidthPerArray", "tbHeightPerArray" };
                 for (int i = 0; i < boxes.Length; i++)
                     ((TextBox)dialog.Controls.Find(boxes[i], true).Single()).Text = values[i];
                 MainPageHarness.Call(dialog, dialog.GetType(), "btnCopyLineArray_Click", null, EventArgs.Empty);
                 dialog.Close();
-            };
-            timer.Start();
-            h.Click("arrayCopyToolStripMenuItem_Click");
-            timer.Dispose();
+            });
+            Assert.IsType<ElteTo.Control.UserControl.Canvas.Dialog.ArrayCopyDialog>(Assert.Single(opened));
             var points = h.Objects.Cast<Dot>().Select(d => (Math.Round(d.P1.X - first.X, 3), Math.Round(d.P1.Y - first.Y, 3))).OrderBy(p => p.Item2).ThenBy(p => p.Item1);
             Assert.Equal(new[] { (0.0, 0.0), (10.0, 0.0), (20.0, 0.0), (0.0, 5.0), (10.0, 5.0), (20.0, 5.0) }, points);
             Assert.Equal(6, TreeTexts().Length);

@@ -12,6 +12,7 @@ using ElteTo.Control.UserControl.Canvas;
 using ElteTo.Scanner.UserControl.Canvas.Dialog;
 using ElteTo.Scanner.UserControl.ScannerCanvas;
 using Xunit;
+using static GUI.Tests.MainPageHarness;
 
 namespace GUI.Tests
 {
@@ -56,33 +57,6 @@ namespace GUI.Tests
         private static string Fields(ScannerParam p) => string.Join("|", typeof(ScannerParam).GetProperties().Where(pi => pi.Name != "No").Select(pi => pi.GetValue(p)));
 
         private static string LastLog() => UtilUnit.logUnit.LogBuffer.Last().msg;
-
-        // Runs the code while a UI timer hands each modal window it opens to answer, once each
-        // (windows open before are left alone), and returns those windows. Mono runs one timer's
-        // Tick at a time, so a window opened from inside answer needs its own WithModal. A failure
-        // inside answer closes the window and is rethrown here.
-        private static List<Form> WithModal(Action run, Action<Form> answer)
-        {
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            var seen = new List<Form>();
-            Exception error = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f) && !seen.Contains(f)).ToList())
-                    {
-                        seen.Add(f);
-                        try { answer(f); }
-                        catch (Exception ex) { error = ex; f.Close(); }
-                    }
-                };
-                timer.Start();
-                run();
-            }
-            if (error != null) throw error;
-            return seen;
-        }
 
         // The file or colour dialog behind a modal window.
         private static object CommonDialogOf(Form f) => f.GetType().GetField("owner", Any).GetValue(f);

@@ -295,8 +295,8 @@ namespace ElteTo.Control.UserControl.Canvas
         /// <summary> Rectangle in units (Y = minY, Bottom the top edge) </summary>
         public void DrawRectangle(ICanvas canvas, Pen pen, RectangleF rect)
         {
-            PointF topleft = ToScreen(new UnitPoint(rect.Left, rect.Bottom));
-            canvas.Graphics.DrawRectangle(pen, topleft.X, topleft.Y, ToScreen(rect.Width), ToScreen(rect.Height));
+            RectangleF screen = ScreenUtils.ToScreenNormalized(canvas, rect);
+            canvas.Graphics.DrawRectangle(pen, screen.X, screen.Y, screen.Width, screen.Height);
         }
 
         /// <summary>
@@ -362,16 +362,16 @@ namespace ElteTo.Control.UserControl.Canvas
             float half = BackgroundSize / 2;
             RectangleF background = ScreenUtils.GetRect(new UnitPoint(-half, -half), new UnitPoint(half, half), 0);
             using (SolidBrush brush = new SolidBrush(m_model.BackgroundLayer.BackgroundColor))
-                g.FillRectangle(brush, ToScreenRect(background));
+                g.FillRectangle(brush, ScreenUtils.ToScreenNormalized(dc, background));
 
             SizeF fieldSize = m_model.CanvasImageSize;
             RectangleF field = ScreenUtils.GetRect(new UnitPoint(-fieldSize.Width / 2, -fieldSize.Height / 2), new UnitPoint(fieldSize.Width / 2, fieldSize.Height / 2), 0);
             using (SolidBrush brush = new SolidBrush(m_model.BackgroundLayer.FieldColor))
-                g.FillRectangle(brush, ToScreenRect(field));
+                g.FillRectangle(brush, ScreenUtils.ToScreenNormalized(dc, field));
 
             if (m_model.CanvasImageEnable && m_model.CanvasImage != null)
             {
-                g.DrawImage(m_model.CanvasImage, ToScreenRect(field));
+                g.DrawImage(m_model.CanvasImage, ScreenUtils.ToScreenNormalized(dc, field));
             }
 
             if (m_model.EnableCanvasGrid)
@@ -449,12 +449,6 @@ namespace ElteTo.Control.UserControl.Canvas
             {
                 m_snappoint.Draw(dc);
             }
-        }
-
-        private RectangleF ToScreenRect(RectangleF unitrect)
-        {
-            PointF topleft = ToScreen(new UnitPoint(unitrect.Left, unitrect.Bottom));
-            return new RectangleF(topleft.X, topleft.Y, ToScreen(unitrect.Width), ToScreen(unitrect.Height));
         }
 
         private static Rectangle NormalizedRect(Point p1, Point p2)

@@ -315,9 +315,7 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public bool PointInObject(ICanvas canvas, UnitPoint point)
         {
-            float threshold = ThresholdWidth(canvas, Width);
-            if (Math.Abs(HitUtil.Distance(Center, point) - Radius) > threshold) return false;
-            return InSweep(AngleOf(point));
+            return HitUtil.IsPointInCircle(Center, Radius, point, ThresholdWidth(canvas, Width)) && InSweep(AngleOf(point));
         }
 
         public bool ObjectInRectangle(ICanvas canvas, RectangleF rect, bool anyPoint)

@@ -265,6 +265,8 @@ namespace GUI.Tests
 
                 var layers = Field<LayerColorCtrl>(dialog, "layerCtrl");
                 layers.InitializeVariable(Color.Navy, Color.Gray, Color.Yellow, true);
+                foreach (string picker in new[] { "btnBackgroundColor_Click", "btnFieldColor_Click", "btnGridColor_Click" })   // each cancelled: the colours stay
+                    Assert.Single(WithModal(() => Call(layers, typeof(LayerColorCtrl), picker, null, EventArgs.Empty), colorDialog => colorDialog.Close()));
                 Call(layers, typeof(LayerColorCtrl), "btnOK_Click", null, EventArgs.Empty);
 
                 Assert.Equal(0.5f, Canvas.MinZoom);

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using DB;
@@ -100,13 +103,87 @@ namespace GUI.Tests
         }
 
         [Fact]
-        public void PointFConverterEditsAPointAsText()
+        public void XmlPropertiesKeepFractionsUnderACommaCulture()
+        {
+            System.Globalization.CultureInfo previous = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                // Points and rectangles are written as their ToString text, "{X=1,5, Y=-2,25}".
+                Assert.Equal(new PointF(1.5f, -2.25f), PropertyUtil.ChangeType(new PointF(1.5f, -2.25f).ToString(), typeof(PointF)));
+                Assert.Equal(new RectangleF(1.5f, 2, 3, 4.5f), PropertyUtil.ChangeType(new RectangleF(1.5f, 2, 3, 4.5f).ToString(), typeof(RectangleF)));
+
+                // Numbers are written in the invariant form, "250.5".
+                var sb = new StringBuilder();
+                using (var wr = XmlWriter.Create(sb))
+                {
+                    wr.WriteStartElement("Param");
+                    XmlUtil.WriteProperties(new ScannerParam { MarkSpeed = 250.5 }, wr);
+                    wr.WriteEndElement();
+                }
+                var doc = new XmlDocument();
+                doc.LoadXml(sb.ToString());
+                var read = new ScannerParam();
+                XmlUtil.ParseProperties(doc.DocumentElement, read);
+                Assert.Equal(250.5, read.MarkSpeed);
+                Assert.Equal(new[] { 1.5, 2 }, UtilUnit.ConvertListFromStringStream(UtilUnit.ConvertStringStreamFromList(new List<double> { 1.5, 2 })));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = previous;
+            }
+        }
+
+        [Fact]
+        public void ConvertersEditAPointAsTextAndARectangleAsItsFourEdges()
         {
             var converter = new PointFConverter();
             var point = (PointF)converter.ConvertFrom(null, System.Globalization.CultureInfo.InvariantCulture, "1.5, -2");
             Assert.Equal(new PointF(1.5f, -2f), point);
             Assert.Equal("1.5, -2", converter.ConvertTo(null, System.Globalization.CultureInfo.InvariantCulture, point, typeof(string)));
             Assert.Throws<ArgumentException>(() => converter.ConvertFrom(null, System.Globalization.CultureInfo.InvariantCulture, "1, 2, 3"));
+
+            // The grid offers only the edges that CreateInstance rebuilds the rectangle from.
+            PropertyDescriptorCollection edges = new RectangleFConverter().GetProperties(null, new RectangleF(1, 2, 3, 4), new Attribute[] { BrowsableAttribute.Yes });
+            Assert.Equal(new[] { "Left", "Top", "Right", "Bottom" }, edges.Cast<PropertyDescriptor>().Select(p => p.Name));
+        }
+
+        [Fact]
+        public void FiltersTakeWholeWindowsAndMenuWalksSkipSeparators()
+        {
+            var data = new List<double> { 1, 5, 3, 9, 2 };
+            Assert.Equal(new[] { 3.0, 17.0 / 3, 14.0 / 3 }, UtilUnit.MovingAverage(data, 3));
+            Assert.Equal(new[] { 1.0, 3, 2 }, UtilUnit.Minimum(data, 3));
+            Assert.Equal(new[] { 5.0, 9, 9 }, UtilUnit.Maximum(data, 3));
+            Assert.Equal(new[] { true, true, false }, UtilUnit.ConvertDecimalToBinary(6));
+
+            var menu = new ToolStripMenuItem("File");
+            menu.DropDownItems.Add("Open");
+            menu.DropDownItems.Add(new ToolStripSeparator());
+            menu.DropDownItems.Add("Close");
+            Assert.Equal(new[] { "Open", "Close" }, UtilUnit.GetAllToolStripMenuItems(menu).Select(i => i.Text));
+        }
+
+        [Fact]
+        public void BackgroundWorkerCallsBackOnTheControlsThread()
+        {
+            var threads = new List<int>();
+            using (var form = new Form())
+            {
+                form.Show();
+                var unit = new BackgroundWorkerUnit(form, 20);
+                unit.evtDoWork = () => threads.Add(Thread.CurrentThread.ManagedThreadId);
+                unit.StartBackgroundWorker();
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (threads.Count < 3 && watch.ElapsedMilliseconds < 5000)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                unit.Dispose();
+            }
+            Assert.True(threads.Count >= 3);
+            Assert.All(threads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id));
         }
 
         [Fact]

@@ -113,6 +113,14 @@ namespace ElteTo.Common
 
         public void RunDoWork(object obj)
         {
+            // A tick comes on a timer thread: the worker is started on the control's thread, so
+            // ProgressChanged, and with it evtDoWork, runs there, one call at a time.
+            if (m_ctrl != null && m_ctrl.InvokeRequired)
+            {
+                m_ctrl.BeginInvoke(new UpdatePageCallBack(() => RunDoWork(obj)));
+                return;
+            }
+
             // While DoWork loops, IsBusy stays true and timer ticks do nothing; after a cancel,
             // the next tick starts the loop again.
             if (!backgroundWorker.IsBusy)

@@ -171,6 +171,8 @@ namespace ElteTo.Common
             {
                 var st = new System.Diagnostics.StackTrace(1, true);
                 var sf = st.GetFrame(0);
+                // Called through the overload without a unit number: the caller is one frame further.
+                if (sf.GetMethod().DeclaringType == typeof(LogUnit)) sf = st.GetFrame(1);
 
                 item.position = item.position + string.Format("(FILE NAME:{0},LINE NO:{1})", sf.GetFileName(), sf.GetFileLineNumber());
             }
@@ -375,6 +377,7 @@ namespace ElteTo.Common
                 foreach (var dataFolder in dataFolders)
                 {
                     DirectoryInfo mainFolder = new DirectoryInfo(dataFolder);
+                    if (!mainFolder.Exists) continue;
                     foreach (DirectoryInfo subfolder in mainFolder.GetDirectories())
                     {
                         DirectoryInfo DeleteTargetsubfolder1 = new DirectoryInfo(subfolder.FullName);

@@ -20,6 +20,10 @@ namespace ElteTo.Common
             if (type == typeof(System.Drawing.PointF))
                 return CommonPropertyUtil.Parse(value.ToString(), type);
 
+            // Floats and doubles are read in the invariant form that XmlUtil.AddProperty writes.
+            if (type == typeof(float) || type == typeof(double))
+                return Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
+
             return CommonPropertyUtil.ChangeType(value, type);
         }
     }
@@ -194,9 +198,10 @@ namespace ElteTo.Common
 
         public static object Parse(object obj, string valuestring)
         {
-            // Splits on ',' then '='; a field without exactly one '=' is ignored.
+            // Splits at each ',' that starts the next "Name=" field, so a decimal comma stays in its
+            // value, then on '='; a field without exactly one '=' is ignored.
             valuestring = valuestring.Trim(new char[] { '{', '}' });
-            string[] properties = valuestring.Split(',');
+            string[] properties = System.Text.RegularExpressions.Regex.Split(valuestring, @",(?=\s*[A-Za-z]+=)");
             foreach (string property in properties)
             {
                 string[] keyvalue = property.Split(new char[] { '=' });

@@ -102,8 +102,10 @@ namespace ElteTo.Common
 
         public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
         {
-            // This order matches the string form and the keys read by CreateInstance.
-            return TypeDescriptor.GetProperties(typeof(RectangleF), attributes).Sort(new string[] { "Left", "Top", "Right", "Bottom" });
+            // Only the four edges, in the order of the string form: they are the keys read by
+            // CreateInstance, so position and size are not offered for editing.
+            PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(typeof(RectangleF));
+            return new PropertyDescriptorCollection(new PropertyDescriptor[] { properties["Left"], properties["Top"], properties["Right"], properties["Bottom"] });
         }
 
         public override bool GetPropertiesSupported(ITypeDescriptorContext context)

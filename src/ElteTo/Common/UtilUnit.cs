@@ -84,9 +84,8 @@ namespace ElteTo.Common
         {
             List<ToolStripMenuItem> childItems = new List<ToolStripMenuItem>();
 
-            // Every drop-down entry is cast to ToolStripMenuItem, so a separator or any other item
-            // type in the drop-down throws InvalidCastException.
-            foreach (ToolStripMenuItem childItem in toolStripMenuItem.DropDownItems)
+            // Separators and other item types in the drop-down are skipped.
+            foreach (ToolStripMenuItem childItem in toolStripMenuItem.DropDownItems.OfType<ToolStripMenuItem>())
             {
                 childItems.Add(childItem);
 
@@ -267,6 +266,7 @@ namespace ElteTo.Common
 
             stringBin = new string(arrayBin);
             List<bool> outputList = new List<bool>();
+            foreach (char bit in stringBin) outputList.Add(bit == '1');
 
             return outputList;
         }
@@ -292,9 +292,9 @@ namespace ElteTo.Common
 
             for (int i = 0; i < posList.Count; i++)
             {
-                // Each value gets five decimals in the current culture, so a culture with ',' as
-                // decimal mark mixes with the ',' separator.
-                posStream += string.Format("{0:F5},", posList[i]);
+                // Each value gets five decimals in the invariant culture, so a '.' decimal mark never
+                // mixes with the ',' separator.
+                posStream += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F5},", posList[i]);
             }
             // An empty list leaves no comma, and Remove(-1) throws ArgumentOutOfRangeException.
             posStream = posStream.Remove(posStream.LastIndexOf(','));
@@ -325,7 +325,7 @@ namespace ElteTo.Common
 
             for (int i = 0; i < strArray.Length; i++)
             {
-                posList.Add(Convert.ToDouble(strArray[i]));
+                posList.Add(Convert.ToDouble(strArray[i], System.Globalization.CultureInfo.InvariantCulture));
             }
 
             return posList;
@@ -413,9 +413,8 @@ namespace ElteTo.Common
 
             for (int i = 0; i <= data.Count - filterLength; i++)
             {
-                // Each window averages only filterLength - 1 values, e.g. length 5 averages data[i
-                // .. i+3], while the loop still stops at Count - filterLength.
-                filteredData.Add(data.GetRange(i, filterLength - 1).Average());
+                // Each window averages filterLength values, e.g. length 5 averages data[i .. i+4].
+                filteredData.Add(data.GetRange(i, filterLength).Average());
             }
             return filteredData;
         }
@@ -427,8 +426,8 @@ namespace ElteTo.Common
 
             for (int i = 0; i <= data.Count - filterLength; i++)
             {
-                // As with MovingAverage, each window holds filterLength - 1 values.
-                filteredData.Add(Minimum(data.GetRange(i, filterLength - 1)));
+                // As with MovingAverage, each window holds filterLength values.
+                filteredData.Add(Minimum(data.GetRange(i, filterLength)));
             }
             return filteredData;
         }
@@ -452,8 +451,8 @@ namespace ElteTo.Common
 
             for (int i = 0; i <= data.Count - filterLength; i++)
             {
-                // Each window holds filterLength - 1 values.
-                filteredData.Add(Maximum(data.GetRange(i, filterLength - 1)));
+                // Each window holds filterLength values.
+                filteredData.Add(Maximum(data.GetRange(i, filterLength)));
             }
             return filteredData;
         }
@@ -621,14 +620,14 @@ namespace ElteTo.Common
         {
             int getFreePhysicalMemory = 0;
 
-            ManagementClass cls = new ManagementClass("Win32_OperatingSystem");
-            ManagementObjectCollection retObjectCollection = cls.GetInstances();
+            using (ManagementClass cls = new ManagementClass("Win32_OperatingSystem"))
+            using (ManagementObjectCollection retObjectCollection = cls.GetInstances())
             foreach (ManagementObject rObject in retObjectCollection)
             {
                 // FreePhysicalMemory is reported in KB; the division below turns it into MB. Only
                 // the last instance is kept.
                 getFreePhysicalMemory = int.Parse(rObject["FreePhysicalMemory"].ToString());
-                
+                rObject.Dispose();
             }
             return string.Format("Free Physical Memory: {0:#,###} MB", (getFreePhysicalMemory / 1024));
 

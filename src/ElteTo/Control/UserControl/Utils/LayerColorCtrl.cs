@@ -163,7 +163,7 @@ namespace ElteTo.Control.UserControl.Utils
             }
             else
             {
-                m_backgroundColor = Color.White;                                        //No choosing
+                m_backgroundColor = lbBackgroundColor.BackColor;                        //No choosing: keep the shown color
             }
         }
 
@@ -196,7 +196,7 @@ namespace ElteTo.Control.UserControl.Utils
             }
             else
             {
-                m_fieldColor = Color.White;                                             //No choosing
+                m_fieldColor = lbFieldColor.BackColor;                                  //No choosing: keep the shown color
             }
         }
 
@@ -222,7 +222,7 @@ namespace ElteTo.Control.UserControl.Utils
             }
             else
             {
-                m_gridColor = Color.White;                                              //No choosing
+                m_gridColor = lbGridColor.BackColor;                                    //No choosing: keep the shown color
             }
         }
 

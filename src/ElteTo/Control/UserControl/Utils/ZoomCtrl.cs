@@ -15,7 +15,7 @@ namespace ElteTo.Control.UserControl.Utils
         {
             get
             {
-                // Holds the last value read from the text box on OK, or the value given to
+                // Holds the last value accepted from the text box on OK, or the value given to
                 // InitializeVariable.
                 return m_zoomMin;
             }
@@ -120,13 +120,15 @@ namespace ElteTo.Control.UserControl.Utils
             try
             {
                 // TryParse reads the text using the current culture's number format.
-                Boolean inMin = double.TryParse(tbMinZoom.Text, out m_zoomMin);
-                Boolean inMax = double.TryParse(tbMaxZoom.Text, out m_zoomMax);
+                Boolean inMin = double.TryParse(tbMinZoom.Text, out double zoomMin);
+                Boolean inMax = double.TryParse(tbMaxZoom.Text, out double zoomMax);
 
-                // The non-short-circuit & means both boxes are always parsed. The canvas is
-                // changed only when both parse, so it never receives one limit without the other.
+                // The non-short-circuit & means both boxes are always parsed. The limits and the
+                // canvas are changed only when both parse, so it never receives one without the other.
                 if (inMin & inMax)
                 {
+                    m_zoomMin = zoomMin;
+                    m_zoomMax = zoomMax;
                     // The canvas takes float limits, so the double values are narrowed here.
                     m_canvasCtrl.MinZoom = (float)m_zoomMin;
                     m_canvasCtrl.MaxZoom = (float)m_zoomMax;

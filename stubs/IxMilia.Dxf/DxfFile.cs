@@ -117,7 +117,7 @@ namespace IxMilia.Dxf
                     entities.Add(new DxfArc(Point(10), Get(40, 0), Get(50, 0), Get(51, 360)));
                     break;
                 case "LWPOLYLINE":
-                    var polyline = new DxfLwPolyline();
+                    var polyline = new DxfLwPolyline { IsClosed = ((int)Get(70, 0) & 1) != 0 };
                     double x = 0;
                     foreach (var p in record)
                     {

@@ -49,11 +49,12 @@ namespace IxMilia.Dxf.Entities
         public DxfArc(DxfPoint center, double radius, double startAngle, double endAngle) { Center = center; Radius = radius; StartAngle = startAngle; EndAngle = endAngle; }
     }
 
-    /// <summary>LWPOLYLINE: one vertex per 10/20 pair, in file order.</summary>
+    /// <summary>LWPOLYLINE: one vertex per 10/20 pair, in file order; closed when bit 1 of 70 is set.</summary>
     public class DxfLwPolyline : DxfEntity
     {
         public override DxfEntityType EntityType => DxfEntityType.LwPolyline;
         public IList<DxfLwPolylineVertex> Vertices { get; } = new List<DxfLwPolylineVertex>();
+        public bool IsClosed { get; set; }
     }
 
     /// <summary>A polyline vertex; equal when X and Y are equal (so IndexOf finds the first equal vertex).</summary>

@@ -143,8 +143,43 @@ namespace GUI.Tests
             Line line = Assert.IsType<Line>(h.Objects[1]);
             At(15, 13, line.P1);
             At(19, 13, line.P2);
-            ArcAt(h.Objects[2], 16.5, 14.5, 1.5f, 0, 360);   // the offset shifted by the radius
+            ArcAt(h.Objects[2], 17, 15, 1.5f, 0, 360);       // the offset plus the circle's own centre (2, 2)
             Assert.Equal(new[] { new double[] { 15, 13, 19, 13 }, new double[] { 19, 13, 17, 16 }, new double[] { 17, 16, 15, 13 } }, Segments(h.Objects[3]));
+        }
+
+        [Fact]
+        public void ABlockArcAndEllipseKeepTheirOwnCentreAndAngles()
+        {
+            h.Page.DxfParser(WriteDxf(new[]
+            {
+                "LINE 8 0 10 5 20 8 30 0 11 105 21 108 31 0",   // scanner area from (5, 8)
+            },
+            ("FRAME", new[] { "INSERT 8 0 2 PART 10 10 20 5 30 0" }),
+            ("PART", new[]
+            {
+                "ARC 8 0 10 2 20 3 30 0 40 1.5 50 30 51 120",
+                "ELLIPSE 8 0 10 6 20 3 30 0 11 2 21 0 31 0 210 0 220 0 230 1 40 0.5 41 0 42 3.141592653589793",
+            })));
+
+            // offset (15, 13): the arc's centre (2, 3) lands at (17, 16), its sweep 30-120 kept
+            ArcAt(h.Objects[1], 17, 16, 1.5f, 30, 120);
+            EllipseTool ellipse = Assert.IsType<EllipseTool>(h.Objects[2]);
+            At(21, 16, ellipse.Center);
+            Assert.Equal(new[] { 0f, 180f }, new[] { ellipse.StartAngle, ellipse.EndAngle });
+        }
+
+        [Fact]
+        public void AnOpenPolylineGetsNoClosingSegment()
+        {
+            h.Page.DxfParser(WriteDxf(new[]
+            {
+                "LWPOLYLINE 8 0 90 3 70 0 10 0 20 0 10 10 20 0 10 10 20 5",
+                "POINT 8 0 10 50 20 50 30 0",
+                "LWPOLYLINE 8 0 90 4 70 0 10 20 20 0 10 30 20 0 10 30 20 5 10 20 20 0",   // ends on its first vertex
+            }));
+
+            Assert.Equal(new[] { new double[] { 0, 0, 10, 0 }, new double[] { 10, 0, 10, 5 } }, Segments(h.Objects[0]));
+            Assert.Equal(new[] { new double[] { 20, 0, 30, 0 }, new double[] { 30, 0, 30, 5 }, new double[] { 30, 5, 20, 0 } }, Segments(h.Objects[2]));
         }
 
         [Fact]

@@ -25,15 +25,15 @@ namespace GUI.Common
             var offset = new UnitPoint(insert.Point1.X + rect.X, insert.Point1.Y + rect.Y);
             switch (nonInsert.ObjectType)
             {
-                // The center is the offset shifted by the radius on both axes, and the sweep is
-                // always reset to 0–360. Example: offset (12,8) and radius 4 give center (16,12).
+                // The center is the shape's own center moved by the offset, and the sweep is kept.
+                // Example: offset (12,8) and center (2,3) give center (14,11).
                 case "ArcCR":
                     return new AddObjectParam()
                     {
                         ObjectType = "ArcCR",
-                        Center = new UnitPoint(offset.X + nonInsert.MajorRadius, offset.Y + nonInsert.MajorRadius),
-                        StartAngle = 0,
-                        EndAngle = 360,
+                        Center = nonInsert.Center + offset,
+                        StartAngle = nonInsert.StartAngle,
+                        EndAngle = nonInsert.EndAngle,
                         MajorRadius = (float)nonInsert.MajorRadius,
                     };
                 case "Line":
@@ -56,15 +56,17 @@ namespace GUI.Common
                         Point1 = nonInsert.Point1 + offset,
                         Point2 = nonInsert.Point2 + offset,
                     };
-                // The center uses the same radius shift as the arc case. Point1 and Point2 keep
-                // the bounding corners moved by the offset.
+                // The center, Point1 and Point2 (the bounding corners) are moved by the offset as
+                // in the arc case, and the sweep is kept.
                 case "Ellipse":
                     return new AddObjectParam()
                     {
                         ObjectType = "Ellipse",
-                        Center = new UnitPoint(offset.X + nonInsert.MajorRadius, offset.Y + nonInsert.MajorRadius),
+                        Center = nonInsert.Center + offset,
                         Point1 = offset + nonInsert.Point1,
                         Point2 = offset + nonInsert.Point2,
+                        StartAngle = nonInsert.StartAngle,
+                        EndAngle = nonInsert.EndAngle,
                         RotateAngle = nonInsert.RotateAngle,
                     };
                 // The type is only logged here, and the caller gets the empty result below.
@@ -131,16 +133,19 @@ namespace GUI.Common
                         });
                         break;
                     // Each vertex becomes a straight segment to the next vertex. The last vertex
-                    // always joins back to the first, whether or not the polyline is closed.
-                    // Example: 4 vertices give 4 segments, the last running from v3 to v0.
+                    // joins back to the first only when the polyline is closed.
+                    // Example: 4 vertices give 4 segments when closed, the last running from v3
+                    // to v0, and 3 when open.
                     case DxfEntityType.LwPolyline:
                         var polyline = (DxfLwPolyline)entity;
                         System.Console.WriteLine($"LwPolyline with {polyline.Vertices.Count} vertices:");
+                        var idx = -1;
                         foreach (var vertex in polyline.Vertices)
                         {
-                            // IndexOf returns the first match, so a repeated vertex takes the
-                            // successor of its first occurrence.
-                            var idx = polyline.Vertices.IndexOf(vertex);
+                            // The position in the list, so a repeated vertex takes its own successor.
+                            idx++;
+                            if (idx == polyline.Vertices.Count - 1 && !polyline.IsClosed)
+                                break;
                             var ptnext = (idx < polyline.Vertices.Count - 1) ? polyline.Vertices[idx + 1] : polyline.Vertices[0];
                             dataModelParams.Add(new AddObjectParam() { ObjectType = "PolyLine", Point1 = new UnitPoint(vertex.X, vertex.Y), Point2 = new UnitPoint(ptnext.X, ptnext.Y) });
                         }

@@ -174,14 +174,14 @@ namespace GUI
 
         #endregion
         /// <summary>
-        /// Old logs are purged at most once per change of day-of-month. The day is compared against
+        /// Old logs are purged at most once per calendar day. The date is compared against
         /// the time of the last purge.
         /// </summary>
         private void DeleteLogOverUserPeriod()
         {
             DateTime currentDate = DateTime.Now;
 
-            if(m_initDateTime.Day < currentDate.Day)
+            if(m_initDateTime.Date < currentDate.Date)
             {
                 ElteTo.Common.UtilUnit.logUnit.DeleteLogOverUserPeriod(Properties.Settings.Default.EQPDataFolder, (int)SystemRecipe.LogDeletePeriod);
                 m_initDateTime = currentDate;
@@ -1193,10 +1193,11 @@ namespace GUI
 
                 if ((dropNode != null) && (draggedNode != null))
                 {
-                    // Only reorders among siblings at the same level: a drop on the Root, on a
-                    // node at another level, or on the dragged node itself is ignored.
+                    // Only reorders among siblings: a drop on the Root, on a node at another
+                    // level or under another parent, or on the dragged node itself is ignored.
                     if ((dropNode.Parent != null) &&
                      (dropNode.Level == draggedNode.Level) &&
+                     (dropNode.Parent == draggedNode.Parent) &&
                      (dropNode.Text != draggedNode.Text))
                     {
                         // Remove from old location

@@ -267,6 +267,40 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void ADropOnANodeOfAnotherGroupChangesNothing()
+        {
+            DrawDot(0, 0);
+            DrawDot(10, 0);
+            DrawDot(20, 0);
+            h.Click("selectAllToolStripMenuItem_Click");
+            h.Click("groupToolStripMenuItem_Click");
+            DrawDot(0, 10);
+            DrawDot(10, 10);
+            h.Tree.SelectedNode = h.Tree.Nodes[0].Nodes[1];
+            using (MainPageHarness.Hold(Keys.Control)) h.Tree.SelectedNode = h.Tree.Nodes[0].Nodes[2];
+            h.Click("groupToolStripMenuItem_Click");
+            Assert.Equal(new[] { "001\t[Group]", " 001\t[Dot]", " 002\t[Dot]", " 003\t[Dot]", "002\t[Group]", " 001\t[Dot]", " 002\t[Dot]" }, TreeTexts());
+            IDrawObject[] before = h.Objects.Cast<Group>().SelectMany(g => g.SubObjects).ToArray();
+
+            // drag the second group's 001 onto the first group's 003
+            TreeNode dragged = h.Tree.Nodes[0].Nodes[1].Nodes[0];
+            Rectangle target = h.Tree.Nodes[0].Nodes[0].Nodes[2].Bounds;
+            Point screen = h.Tree.PointToScreen(new Point(target.X + target.Width / 2, target.Y + target.Height / 2));
+            var drop = new DragEventArgs(new DataObject(dragged), 0, screen.X, screen.Y, DragDropEffects.Copy, DragDropEffects.Copy);
+            h.Call("drawObjectsTreeView_DragDrop", h.Tree, drop);
+            Assert.Equal(before, h.Objects.Cast<Group>().SelectMany(g => g.SubObjects));
+        }
+
+        [Fact]
+        public void OldLogsArePurgedAgainAfterTheMonthRollsOver()
+        {
+            // last purged on 31 December: no later day of the month is larger
+            MainPageHarness.SetField(h.Page, "m_initDateTime", new DateTime(DateTime.Today.Year - 1, 12, 31));
+            h.Call("DeleteLogOverUserPeriod");
+            Assert.Equal(DateTime.Today, h.Field<DateTime>("m_initDateTime").Date);
+        }
+
+        [Fact]
         public void TreeKeysMoveByTheOffsetRotateCopyPasteAndDelete()
         {
             DrawDot(0, 0);

@@ -1085,6 +1085,7 @@ namespace GUI
             int paramId = ScannerCanvasCtrlTeaching.Model.SelectedObjects.Count == 0 ? 1 : ScannerCanvasCtrlTeaching.Model.SelectedObjects[0].ScannerParamID;
             WeldingParamDlg param = new WeldingParamDlg(paramId, true);
             DialogResult result = param.ShowDialog();
+            param.Dispose();
 
             if (result == DialogResult.OK)
             {
@@ -1106,6 +1107,7 @@ namespace GUI
                 //용접조건 ritch view 화면 업데이트
                 UpdateWeldingLinesRecipe();
             }
+            param.Dispose();
         }
 
         private void systemParameterToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1763,10 +1765,12 @@ namespace GUI
             }
 
             // Copies the input bitmap first, so the caller keeps ownership of imageBitmap. The
-            // returned bitmap is new and belongs to the caller.
+            // returned bitmap is new and belongs to the caller; the copy is disposed.
             Image img_temp = new Bitmap(imageBitmap);
             Size size_temp = new Size((int)(img_temp.Width * decreaseRatio), (int)(img_temp.Height * decreaseRatio));
-            return new Bitmap(img_temp, size_temp);
+            Image img_result = new Bitmap(img_temp, size_temp);
+            img_temp.Dispose();
+            return img_result;
         }
 
         private void toolStripTextBoxMoveOffset_Leave(object sender, EventArgs e)

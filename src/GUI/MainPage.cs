@@ -174,14 +174,14 @@ namespace GUI
 
         #endregion
         /// <summary>
-        /// Old logs are purged at most once per change of day-of-month. The day is compared against
+        /// Old logs are purged at most once per calendar day. The date is compared against
         /// the time of the last purge.
         /// </summary>
         private void DeleteLogOverUserPeriod()
         {
             DateTime currentDate = DateTime.Now;
 
-            if(m_initDateTime.Day < currentDate.Day)
+            if(m_initDateTime.Date < currentDate.Date)
             {
                 ElteTo.Common.UtilUnit.logUnit.DeleteLogOverUserPeriod(Properties.Settings.Default.EQPDataFolder, (int)SystemRecipe.LogDeletePeriod);
                 m_initDateTime = currentDate;
@@ -1085,6 +1085,7 @@ namespace GUI
             int paramId = ScannerCanvasCtrlTeaching.Model.SelectedObjects.Count == 0 ? 1 : ScannerCanvasCtrlTeaching.Model.SelectedObjects[0].ScannerParamID;
             WeldingParamDlg param = new WeldingParamDlg(paramId, true);
             DialogResult result = param.ShowDialog();
+            param.Dispose();
 
             if (result == DialogResult.OK)
             {
@@ -1106,6 +1107,7 @@ namespace GUI
                 //용접조건 ritch view 화면 업데이트
                 UpdateWeldingLinesRecipe();
             }
+            param.Dispose();
         }
 
         private void systemParameterToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1193,10 +1195,11 @@ namespace GUI
 
                 if ((dropNode != null) && (draggedNode != null))
                 {
-                    // Only reorders among siblings at the same level: a drop on the Root, on a
-                    // node at another level, or on the dragged node itself is ignored.
+                    // Only reorders among siblings: a drop on the Root, on a node at another
+                    // level or under another parent, or on the dragged node itself is ignored.
                     if ((dropNode.Parent != null) &&
                      (dropNode.Level == draggedNode.Level) &&
+                     (dropNode.Parent == draggedNode.Parent) &&
                      (dropNode.Text != draggedNode.Text))
                     {
                         // Remove from old location
@@ -1762,10 +1765,12 @@ namespace GUI
             }
 
             // Copies the input bitmap first, so the caller keeps ownership of imageBitmap. The
-            // returned bitmap is new and belongs to the caller.
+            // returned bitmap is new and belongs to the caller; the copy is disposed.
             Image img_temp = new Bitmap(imageBitmap);
             Size size_temp = new Size((int)(img_temp.Width * decreaseRatio), (int)(img_temp.Height * decreaseRatio));
-            return new Bitmap(img_temp, size_temp);
+            Image img_result = new Bitmap(img_temp, size_temp);
+            img_temp.Dispose();
+            return img_result;
         }
 
         private void toolStripTextBoxMoveOffset_Leave(object sender, EventArgs e)

@@ -165,6 +165,25 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void ImportAllOfAOneSetFileReplacesSetOneAndKeepsTheOthers()
+        {
+            string file = Path.GetFullPath(Path.Combine(ConfigurationManager.AppSettings.Get("DATA_PATH"), "OneSet.lsp"));
+            File.Delete(file);
+            var dlg = Open(1);
+            Type(dlg, "tbDrawSpeed", "250");
+            WithModal(() => Click(dlg, "btnExport_Click"), f => PickFile(f, file));
+            Type(dlg, "tbDrawSpeed", "1");
+            Get<RadioButton>(dlg, "rbParam5").Checked = true;
+            Type(dlg, "tbDrawSpeed", "5");
+            WithModal(() => Click(dlg, "btnImportAll_Click"), f => PickFile(f, file));
+            Assert.Equal(128, Sets(dlg).Count);
+            Assert.Equal(250.0, Sets(dlg)[0].MarkSpeed);
+            Assert.Equal("5.000", Get<TextBox>(dlg, "tbDrawSpeed").Text);
+            Click(dlg, "btnOk_Click");
+            Assert.Equal(128, ScannerCanvasUserCtrl.ScannerParams.Count);
+        }
+
+        [Fact]
         public void SnowManEditorAppliesHeadWidthAndAngleAndRefusesAnAngleOutOfRange()
         {
             var dlg = Open(1);

@@ -482,8 +482,7 @@ public class WeldingParamDlg : FormBase
     }
     /// <summary>
     /// Writes one set as WeldingParameter/items/Param, the same layout SaveAllParam uses, so
-    /// LoadAllParam can read a single-set file too. It then replaces the whole list with that one
-    /// set.
+    /// LoadAllParam can read a single-set file too. It then replaces set 1 with that set.
     /// </summary>
     void SaveParam(string fileName, int selectedIndex)
     {
@@ -562,8 +561,8 @@ public class WeldingParamDlg : FormBase
     }
 
     /// <summary>
-    /// Replaces the working list with the sets in the file. Nothing is committed to the shared list
-    /// until OK.
+    /// Replaces the working sets with the sets in the file, set N with the Nth; sets the file does
+    /// not hold keep their values. Nothing is committed to the shared list until OK.
     /// </summary>
     public void LoadAllParam(string fileName)
     {
@@ -585,15 +584,17 @@ public class WeldingParamDlg : FormBase
             {
                 if (e.Name == "items")
                 {
-                    // The list is cleared only when an items element is present. A file without
+                    // Sets are replaced only when an items element is present. A file without
                     // one leaves the current sets unchanged.
-                    m_scannerParams.Clear();
+                    int index = 0;
 
                     foreach (XmlElement ee in e.ChildNodes)
                     {
                         var param = new ScannerParam();
                         XmlUtil.ParseProperties(ee, param);
-                        m_scannerParams.Add((ScannerParam)param);
+                        if (index < m_scannerParams.Count) m_scannerParams[index] = param;
+                        else m_scannerParams.Add((ScannerParam)param);
+                        index++;
                     }
                 }
             }

@@ -86,12 +86,16 @@ namespace GUI.Tests
             Click(dlg, "btnCancel_Click");
             Assert.Equal(250.0, ScannerCanvasUserCtrl.ScannerParams[0].MarkSpeed);
 
+            // Leaving a field that is no number shows the message; OK commits nothing and stays.
             dlg = new WeldingParamDlg(1);
             dlg.Show();
-            Type(dlg, "tbDrawSpeed", "abc");
+            Get<TextBox>(dlg, "tbDrawSpeed").Text = "300";
+            Assert.Single(WithModal(() => Type(dlg, "tbJumpSpeed", "abc"), box => box.Close()));
             Assert.Equal("Please Check Value", LastLog());
-            Click(dlg, "btnOk_Click");
+            Assert.Throws<FormatException>(() => Call(dlg, typeof(WeldingParamDlg), "btnOk_Click", null, EventArgs.Empty));
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
             Assert.Equal(250.0, ScannerCanvasUserCtrl.ScannerParams[0].MarkSpeed);
+            dlg.Close();
         }
 
         [Fact]

@@ -268,7 +268,8 @@ public class WeldingParamDlg : FormBase
     }
     /// <summary>
     /// Reads every control back into the selected set. A text that fails to convert stops the copy
-    /// at that field and is logged. Fields assigned before it keep their new values; the failing
+    /// at that field, is logged and is rethrown, so the callers show their message and OK commits
+    /// nothing. Fields assigned before it keep their new values in the working set; the failing
     /// field and the ones after it keep their old values.
     /// </summary>
     private void DialogToScannerParam(int selectedScannerParamID)
@@ -323,6 +324,7 @@ public class WeldingParamDlg : FormBase
         catch
         {
             UtilUnit.logUnit.SetLog(LogUnit.eLogType.ALARM, System.Reflection.MethodBase.GetCurrentMethod().Name, "Please Check Value", LogUnit.eLogLevel.MIDDLE);
+            throw;
         }
     }
     #endregion
@@ -607,7 +609,8 @@ public class WeldingParamDlg : FormBase
 
     /// <summary>
     /// The fields shown on screen are committed first, so edits to a field that still has focus are
-    /// not lost. After that, every set is cloned into the shared list.
+    /// not lost. After that, every set is cloned into the shared list. A field that does not convert
+    /// throws before that: nothing is committed and the dialog stays open.
     /// </summary>
     private void btnOk_Click(object sender, EventArgs e)
     {

@@ -188,6 +188,18 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void SnowManEditorStaysOpenOnAVelocityThatIsNoNumber()
+        {
+            new RecipeWeldingLines().CreateScannerParams();
+            var ed = new SnowmanEditorDlg(1);
+            ed.Show();
+            Get<TextBox>(ed, "tbHeadVelocity").Text = "abc";
+            Assert.Single(WithModal(() => Click(ed, "btnOk_Click"), box => box.Close())); // "Check the Paramter Value"
+            Assert.NotEqual(DialogResult.OK, ed.DialogResult);
+            ed.Close();
+        }
+
+        [Fact]
         public void SnowManEditorAppliesHeadWidthAndAngleAndRefusesAnAngleOutOfRange()
         {
             var dlg = Open(1);

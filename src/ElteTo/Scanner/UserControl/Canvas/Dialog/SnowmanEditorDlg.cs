@@ -73,8 +73,8 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
             lbPitch.Text = (m_scannerParam.SnowManCycleTime * m_scannerParam.MarkSpeed).ToString("F2"); // Calculates and displays the snowman cycle pitch.
         }
 
-        // Converts dialog values back to scanner parameters.
-        private void DialogToScannerParam()
+        // Converts dialog values back to scanner parameters; false when a value is refused.
+        private bool DialogToScannerParam()
         {
             try
             {
@@ -88,11 +88,12 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
                 // slot 0 for indexes below 1; an index of 0 here throws and is caught as a
                 // parameter error.
                 ScannerCanvasUserCtrl.ScannerParams[m_selectedIndex - 1] = m_scannerParam.Clone(); // Updates the scanner parameters with new values.
-
+                return true;
             }
             catch
             {
                 MessageBox.Show("Check the Paramter Value"); // Displays an error if parameter values are invalid.
+                return false;
             }
         }
 
@@ -520,9 +521,8 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // Parse errors in DialogToScannerParam are shown but not rethrown, so the dialog still
-            // closes with OK after the message.
-            DialogToScannerParam();
+            // A value DialogToScannerParam refuses is shown there, and the dialog stays open.
+            if (!DialogToScannerParam()) return;
             DialogResult = DialogResult.OK;
             Close();
         }

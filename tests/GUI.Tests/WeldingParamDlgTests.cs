@@ -188,6 +188,17 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void SnowManEditorOpenedOnSetZeroWritesSetOne()
+        {
+            new RecipeWeldingLines().CreateScannerParams();
+            var ed = new SnowmanEditorDlg(0);
+            ed.Show();
+            Get<TextBox>(ed, "tbHeadWidth").Text = "12";
+            Assert.Empty(WithModal(() => Click(ed, "btnOk_Click"), box => box.Close()));
+            Assert.Equal(6.0, ScannerCanvasUserCtrl.ScannerParams[0].HorizontalRadiusOfHead);
+        }
+
+        [Fact]
         public void SnowManEditorStaysOpenOnAVelocityThatIsNoNumber()
         {
             new RecipeWeldingLines().CreateScannerParams();

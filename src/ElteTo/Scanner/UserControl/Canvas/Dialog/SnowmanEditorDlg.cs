@@ -27,10 +27,11 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
         {
             InitializeComponent(); // Initializes the components of the form.
             m_selectedIndex = selectedIndex; // Stores the provided index.
-            // Indexes are 1-based: index 3 reads ScannerParams[2], and any value below 1 reads
-            // slot 0.
+            // Indexes are 1-based: index 3 reads ScannerParams[2], and any value below 1 falls
+            // back to set 1 (slot 0), which OK then writes.
             if (m_selectedIndex < 1)
             {
+                m_selectedIndex = 1;
                 // Working on a clone keeps edits out of the shared list until OK writes them back,
                 // so Cancel leaves the stored parameters untouched.
                 m_scannerParam = ScannerCanvasUserCtrl.ScannerParams[0].Clone(); // Clones the first scanner parameter set if index is less than 1.
@@ -84,9 +85,7 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
                 m_scannerParam.VerticalRadiusOfBody = Convert.ToDouble(tbBodyHeight.Text) / 2.0; // Converts and sets body height from the dialog.
                 m_scannerParam.HeadVelocity = Convert.ToDouble(tbHeadVelocity.Text); // Converts and sets head velocity.
                 m_scannerParam.BodyVelocity = Convert.ToDouble(tbBodyVelocity.Text); // Converts and sets body velocity.
-                // Writes to slot m_selectedIndex - 1, unlike the constructor which falls back to
-                // slot 0 for indexes below 1; an index of 0 here throws and is caught as a
-                // parameter error.
+                // Writes to slot m_selectedIndex - 1, the slot the constructor read.
                 ScannerCanvasUserCtrl.ScannerParams[m_selectedIndex - 1] = m_scannerParam.Clone(); // Updates the scanner parameters with new values.
                 return true;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -9,6 +10,7 @@ using System.Xml;
 using DB;
 using ElteTo.Common;
 using ElteTo.Control.Dialog;
+using ElteTo.Scanner;
 using ElteTo.Scanner.UserControl.ScannerCanvas;
 using Xunit;
 
@@ -97,6 +99,19 @@ namespace GUI.Tests
             Assert.DoesNotContain("SnowManCycleTime", sb.ToString());
             foreach (var p in typeof(ScannerParam).GetProperties())
                 Assert.Equal(p.GetValue(param), p.GetValue(read));
+        }
+
+        [Fact]
+        public void MotionWaitWithoutPositionFeedbackLastsTheTimeoutInSeconds()
+        {
+            string file = Path.Combine(ConfigurationManager.AppSettings.Get("DATA_PATH"), "Scanner" + Guid.NewGuid().ToString("N") + ".xml");
+            ScannerUnit unit = null;
+            MainPageHarness.WithModal(() => unit = new ScannerUnitStandIn(file), box => box.Close()); // no file yet: made with defaults
+            unit.ScannerUnitParamObj.UseEncoderFeedbackMode = false;
+            var watch = Stopwatch.StartNew();
+            unit.WaitForMotionCompleted(0, 0, 1);
+            Assert.InRange(watch.ElapsedMilliseconds, 900, 5000);
+            File.Delete(file);
         }
 
         [Fact]

@@ -1087,9 +1087,8 @@ namespace ElteTo.Scanner
         public abstract void AutoChange();
         public abstract bool GetBusyStatus();
         /// <summary>
-        /// timeOut is in seconds for the deadline check. Without encoder feedback the same value is
-        /// passed to Thread.Sleep, which treats it as milliseconds, and the method then returns
-        /// with no position check.
+        /// timeOut is in seconds. Without encoder feedback the method waits the whole timeOut and
+        /// then returns with no position check.
         /// </summary>
         public void WaitForMotionCompleted(double commandX, double commandY, int timeOut)
         {
@@ -1119,7 +1118,7 @@ namespace ElteTo.Scanner
                 }
                 else
                 {
-                    Thread.Sleep(timeOut);
+                    Thread.Sleep(timeOut * 1000);
                     break;
                 }
                 // The 1 ms sleep keeps the feedback poll from spinning a core while the head

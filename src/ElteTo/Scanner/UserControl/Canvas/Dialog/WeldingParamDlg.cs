@@ -571,7 +571,8 @@ public class WeldingParamDlg : FormBase
         try
         {
             FileInfo fInfo = new(fileName);
-            StreamReader sReader = new(fileName);
+            // The using also closes the file when Load throws on a file that is not well-formed.
+            using StreamReader sReader = new(fileName);
             XmlDocument xDoc = new();
             // With XmlResolver set to null, DTDs and external entities in the file are not
             // fetched.

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -12,6 +13,7 @@ using System.Xml;
 using DB;
 using ElteTo.Common;
 using ElteTo.Control.Dialog;
+using ElteTo.Scanner;
 using ElteTo.Scanner.UserControl.ScannerCanvas;
 using Xunit;
 
@@ -100,6 +102,19 @@ namespace GUI.Tests
             Assert.DoesNotContain("SnowManCycleTime", sb.ToString());
             foreach (var p in typeof(ScannerParam).GetProperties())
                 Assert.Equal(p.GetValue(param), p.GetValue(read));
+        }
+
+        [Fact]
+        public void MotionWaitWithoutPositionFeedbackLastsTheTimeoutInSeconds()
+        {
+            string file = Path.Combine(ConfigurationManager.AppSettings.Get("DATA_PATH"), "Scanner" + Guid.NewGuid().ToString("N") + ".xml");
+            ScannerUnit unit = null;
+            MainPageHarness.WithModal(() => unit = new ScannerUnitStandIn(file), box => box.Close()); // no file yet: made with defaults
+            unit.ScannerUnitParamObj.UseEncoderFeedbackMode = false;
+            var watch = Stopwatch.StartNew();
+            unit.WaitForMotionCompleted(0, 0, 1);
+            Assert.InRange(watch.ElapsedMilliseconds, 900, 5000);
+            File.Delete(file);
         }
 
         [Fact]

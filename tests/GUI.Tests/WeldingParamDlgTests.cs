@@ -86,12 +86,16 @@ namespace GUI.Tests
             Click(dlg, "btnCancel_Click");
             Assert.Equal(250.0, ScannerCanvasUserCtrl.ScannerParams[0].MarkSpeed);
 
+            // Leaving a field that is no number shows the message; OK commits nothing and stays.
             dlg = new WeldingParamDlg(1);
             dlg.Show();
-            Type(dlg, "tbDrawSpeed", "abc");
+            Get<TextBox>(dlg, "tbDrawSpeed").Text = "300";
+            Assert.Single(WithModal(() => Type(dlg, "tbJumpSpeed", "abc"), box => box.Close()));
             Assert.Equal("Please Check Value", LastLog());
-            Click(dlg, "btnOk_Click");
+            Assert.Throws<FormatException>(() => Call(dlg, typeof(WeldingParamDlg), "btnOk_Click", null, EventArgs.Empty));
+            Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
             Assert.Equal(250.0, ScannerCanvasUserCtrl.ScannerParams[0].MarkSpeed);
+            dlg.Close();
         }
 
         [Fact]
@@ -162,6 +166,48 @@ namespace GUI.Tests
             Assert.Equal(before[5], Fields(Sets(dlg)[5]));
             Assert.Equal(128, Sets(dlg).Count);
             dlg.Close();
+        }
+
+        [Fact]
+        public void ImportAllOfAOneSetFileReplacesSetOneAndKeepsTheOthers()
+        {
+            string file = Path.GetFullPath(Path.Combine(ConfigurationManager.AppSettings.Get("DATA_PATH"), "OneSet.lsp"));
+            File.Delete(file);
+            var dlg = Open(1);
+            Type(dlg, "tbDrawSpeed", "250");
+            WithModal(() => Click(dlg, "btnExport_Click"), f => PickFile(f, file));
+            Type(dlg, "tbDrawSpeed", "1");
+            Get<RadioButton>(dlg, "rbParam5").Checked = true;
+            Type(dlg, "tbDrawSpeed", "5");
+            WithModal(() => Click(dlg, "btnImportAll_Click"), f => PickFile(f, file));
+            Assert.Equal(128, Sets(dlg).Count);
+            Assert.Equal(250.0, Sets(dlg)[0].MarkSpeed);
+            Assert.Equal("5.000", Get<TextBox>(dlg, "tbDrawSpeed").Text);
+            Click(dlg, "btnOk_Click");
+            Assert.Equal(128, ScannerCanvasUserCtrl.ScannerParams.Count);
+        }
+
+        [Fact]
+        public void SnowManEditorOpenedOnSetZeroWritesSetOne()
+        {
+            new RecipeWeldingLines().CreateScannerParams();
+            var ed = new SnowmanEditorDlg(0);
+            ed.Show();
+            Get<TextBox>(ed, "tbHeadWidth").Text = "12";
+            Assert.Empty(WithModal(() => Click(ed, "btnOk_Click"), box => box.Close()));
+            Assert.Equal(6.0, ScannerCanvasUserCtrl.ScannerParams[0].HorizontalRadiusOfHead);
+        }
+
+        [Fact]
+        public void SnowManEditorStaysOpenOnAVelocityThatIsNoNumber()
+        {
+            new RecipeWeldingLines().CreateScannerParams();
+            var ed = new SnowmanEditorDlg(1);
+            ed.Show();
+            Get<TextBox>(ed, "tbHeadVelocity").Text = "abc";
+            Assert.Single(WithModal(() => Click(ed, "btnOk_Click"), box => box.Close())); // "Check the Paramter Value"
+            Assert.NotEqual(DialogResult.OK, ed.DialogResult);
+            ed.Close();
         }
 
         [Fact]

@@ -268,7 +268,8 @@ public class WeldingParamDlg : FormBase
     }
     /// <summary>
     /// Reads every control back into the selected set. A text that fails to convert stops the copy
-    /// at that field and is logged. Fields assigned before it keep their new values; the failing
+    /// at that field, is logged and is rethrown, so the callers show their message and OK commits
+    /// nothing. Fields assigned before it keep their new values in the working set; the failing
     /// field and the ones after it keep their old values.
     /// </summary>
     private void DialogToScannerParam(int selectedScannerParamID)
@@ -323,6 +324,7 @@ public class WeldingParamDlg : FormBase
         catch
         {
             UtilUnit.logUnit.SetLog(LogUnit.eLogType.ALARM, System.Reflection.MethodBase.GetCurrentMethod().Name, "Please Check Value", LogUnit.eLogLevel.MIDDLE);
+            throw;
         }
     }
     #endregion
@@ -482,8 +484,7 @@ public class WeldingParamDlg : FormBase
     }
     /// <summary>
     /// Writes one set as WeldingParameter/items/Param, the same layout SaveAllParam uses, so
-    /// LoadAllParam can read a single-set file too. It then replaces the whole list with that one
-    /// set.
+    /// LoadAllParam can read a single-set file too. It then replaces set 1 with that set.
     /// </summary>
     void SaveParam(string fileName, int selectedIndex)
     {
@@ -562,15 +563,16 @@ public class WeldingParamDlg : FormBase
     }
 
     /// <summary>
-    /// Replaces the working list with the sets in the file. Nothing is committed to the shared list
-    /// until OK.
+    /// Replaces the working sets with the sets in the file, set N with the Nth; sets the file does
+    /// not hold keep their values. Nothing is committed to the shared list until OK.
     /// </summary>
     public void LoadAllParam(string fileName)
     {
         try
         {
             FileInfo fInfo = new(fileName);
-            StreamReader sReader = new(fileName);
+            // The using also closes the file when Load throws on a file that is not well-formed.
+            using StreamReader sReader = new(fileName);
             XmlDocument xDoc = new();
             // With XmlResolver set to null, DTDs and external entities in the file are not
             // fetched.
@@ -585,15 +587,17 @@ public class WeldingParamDlg : FormBase
             {
                 if (e.Name == "items")
                 {
-                    // The list is cleared only when an items element is present. A file without
+                    // Sets are replaced only when an items element is present. A file without
                     // one leaves the current sets unchanged.
-                    m_scannerParams.Clear();
+                    int index = 0;
 
                     foreach (XmlElement ee in e.ChildNodes)
                     {
                         var param = new ScannerParam();
                         XmlUtil.ParseProperties(ee, param);
-                        m_scannerParams.Add((ScannerParam)param);
+                        if (index < m_scannerParams.Count) m_scannerParams[index] = param;
+                        else m_scannerParams.Add((ScannerParam)param);
+                        index++;
                     }
                 }
             }
@@ -606,7 +610,8 @@ public class WeldingParamDlg : FormBase
 
     /// <summary>
     /// The fields shown on screen are committed first, so edits to a field that still has focus are
-    /// not lost. After that, every set is cloned into the shared list.
+    /// not lost. After that, every set is cloned into the shared list. A field that does not convert
+    /// throws before that: nothing is committed and the dialog stays open.
     /// </summary>
     private void btnOk_Click(object sender, EventArgs e)
     {

@@ -72,7 +72,7 @@ namespace DB
             string value = TELVIZORecipeHelper.GetValue(ID, defaultValue).ToString();
 
             // Enum.Parse throws when the stored text names no member of enumType. Only the double,
-            // uint and int getters fall back on bad text.
+            // uint, int and SizeF getters fall back on bad text.
             return (Enum)Enum.Parse(enumType, value);
         }
 
@@ -107,7 +107,7 @@ namespace DB
 
         public PointF GetSystemRecipePointFValue(string ID, PointF defaultValue)
         {
-            string value = TELVIZORecipeHelper.GetValue(ID, defaultValue).ToString();
+            string value = TELVIZORecipeHelper.GetValue(ID, string.Format("{0},{1}", defaultValue.X, defaultValue.Y)).ToString();
             // Expects text shaped like "x,y", for example "1.5,2" giving (1.5, 2). A value without
             // a comma makes index 1 throw.
             return new PointF((float)Convert.ToDouble(value.Split(',')[0]), (float)Convert.ToDouble(value.Split(',')[1]));
@@ -116,22 +116,23 @@ namespace DB
         public SizeF GetSystemRecipeSizeFValue(string ID, SizeF defaultValue)
         {
             // The stored value must be a JSON object with Width and Height. A default passed
-            // through as SizeF is no JToken, so value is null then.
+            // through as SizeF is no JToken, so value is null then and the default's width and
+            // height are returned.
             var value = TELVIZORecipeHelper.GetValue(ID, defaultValue) as Newtonsoft.Json.Linq.JToken;
-            var width = value.GetValue("Width", 0.0);
-            var height = value.GetValue("Height", 0.0);
+            var width = value.GetValue("Width", (double)defaultValue.Width);
+            var height = value.GetValue("Height", (double)defaultValue.Height);
             return new SizeF((float)width, (float)height);
         }
 
         public Color GetSystemRecipeColorValue(string ID, Color defaultValue)
         {
-            string value = TELVIZORecipeHelper.GetValue(ID, defaultValue).ToString();
+            string value = TELVIZORecipeHelper.GetValue(ID, string.Format("{0},{1},{2},{3}", defaultValue.A, defaultValue.R, defaultValue.G, defaultValue.B)).ToString();
             return UtilUnit.ConvertColorFromStringStream(value);
         }
 
         public DateTime GetSystemRecipeDateTimeValue(string ID, DateTime defaultValue)
         {
-            string value = TELVIZORecipeHelper.GetValue(ID, defaultValue).ToString();
+            string value = TELVIZORecipeHelper.GetValue(ID, defaultValue.ToString("yyyy,M,d,H,m,s", System.Globalization.CultureInfo.InvariantCulture)).ToString();
             // Expects six comma-separated fields: year, month, day, hour, minute, second. For
             // example "2020,1,2,3,4,5". Each field must fit in Int16.
             return new DateTime((Int16)Convert.ToInt16(value.Split(',')[0]), (Int16)Convert.ToInt16(value.Split(',')[1]), (Int16)Convert.ToInt16(value.Split(',')[2]), (Int16)Convert.ToInt16(value.Split(',')[3]), (Int16)Convert.ToInt16(value.Split(',')[4]), (Int16)Convert.ToInt16(value.Split(',')[5]));

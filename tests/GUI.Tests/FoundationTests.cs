@@ -47,6 +47,18 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void AbsentSettingsReadTheirDefaults()
+        {
+            WriteSettings("{ }");
+            var system = new DB.Recipe.RecipeSystem(new Dao());
+
+            Assert.Equal(DateTime.MinValue, system.LastProductTime);
+            Assert.Equal(new PointF(0f, 0f), system.ScannerCameraOffsetPos);
+            Assert.Equal(Color.Black.ToArgb(), system.CanvasBackgroundColor.ToArgb());
+            Assert.Equal(new SizeF(10f, 10f), system.ScoutField);
+        }
+
+        [Fact]
         public void LogUnitBuffersWritesFileAndShowsTheSameAlarmOnce()
         {
             Assert.NotNull(UtilUnit.logUnit); // the shared logger every error path uses loads under mono

@@ -198,5 +198,18 @@ namespace GUI.Tests
                 Assert.Single(h.Objects);
             }
         }
+
+        [Fact]
+        public void IndependantParametersLoadWhatSaveWrote()
+        {
+            string file = Path.GetTempFileName();
+            var saved = new RecipeIndependant();
+            saved.Param.HeightZ = 1.5;
+            saved.Save(file);
+            var loaded = new RecipeIndependant();
+            loaded.Load(file);
+            File.Delete(file);
+            Assert.Equal(1.5, loaded.Param.HeightZ);
+        }
     }
 }

@@ -75,14 +75,12 @@ namespace DB.Recipe
                     {
                         XmlUtil.ParseProperty(node, this);
                     }
-                    // Each element under "items" is parsed into a new object that is then
-                    // discarded, so this branch leaves this instance unchanged.
+                    // Each property element under "items" is parsed into Param, as Save writes it.
                     if (node.Name == "items")    // array class
                     {
                         foreach (XmlElement itemNode in node.ChildNodes)
                         {
-                            RecipeIndependant recipeItem = new RecipeIndependant();
-                            XmlUtil.ParseProperties(itemNode, recipeItem);
+                            XmlUtil.ParseProperty(itemNode, Param);
                         }
                     }
                 }
@@ -106,8 +104,8 @@ namespace DB.Recipe
                 w.Formatting = System.Xml.Formatting.Indented;
 
 
-                // Writes a "DependantList" element containing "items". Load reads the root's
-                // direct children, so this layout reaches neither of its branches.
+                // Writes a "DependantList" element containing "items" with the properties of Param,
+                // which Load reads back through its "items" branch.
                 w.WriteStartElement("DependantList");
                 w.WriteStartElement("items");
 

@@ -99,9 +99,10 @@ namespace DB
                 else
                 {
                     FileInfo fi = new FileInfo(fileName);
-                    StreamReader sr = new StreamReader(fileName);
-                    doc.Load(sr);
-                    sr.Dispose();
+                    using (StreamReader sr = new StreamReader(fileName))
+                    {
+                        doc.Load(sr);
+                    }
                 }
 
                 XmlElement root = doc.DocumentElement;

@@ -74,9 +74,10 @@ namespace DB.Recipe
                 else
                 {
                     FileInfo fi = new FileInfo(fileName);
-                    StreamReader file = new StreamReader(fileName);
-                    doc.Load(file);
-                    file.Dispose();
+                    using (StreamReader file = new StreamReader(fileName))
+                    {
+                        doc.Load(file);
+                    }
                 }
 
                 XmlElement root = doc.DocumentElement;

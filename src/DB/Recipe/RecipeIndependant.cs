@@ -62,11 +62,11 @@ namespace DB.Recipe
         {
             try
             {
-                StreamReader file = new StreamReader(fileName);
-
                 XmlDocument doc = new XmlDocument();
-                doc.Load(file);
-                file.Dispose();
+                using (StreamReader file = new StreamReader(fileName))
+                {
+                    doc.Load(file);
+                }
 
                 XmlElement root = doc.DocumentElement;
                 foreach (XmlElement node in root.ChildNodes)

@@ -35,12 +35,13 @@ namespace DB.Recipe
         {
             try
             {
-                StreamReader sr = new StreamReader(fileName);
                 XmlDocument doc = new XmlDocument();
-                doc.Load(sr);
                 // The reader is closed before parsing the elements, so the file is not held open
                 // while properties are applied.
-                sr.Dispose();
+                using (StreamReader sr = new StreamReader(fileName))
+                {
+                    doc.Load(sr);
+                }
 
                 XmlElement root = doc.DocumentElement;
 

@@ -232,9 +232,10 @@ namespace DB.Recipe
                 else
                 {
                     FileInfo fi = new FileInfo(fileName);
-                    StreamReader sr = new StreamReader(fileName);
-                    doc.Load(sr);
-                    sr.Dispose();
+                    using (StreamReader sr = new StreamReader(fileName))
+                    {
+                        doc.Load(sr);
+                    }
                 }
 
                 XmlElement root = doc.DocumentElement;

@@ -64,9 +64,9 @@ namespace DB.Recipe
             }
             catch (Exception ex)
             {
-                // Failures are logged and not rethrown, so a caller cannot tell that the output
-                // was left incomplete.
+                // Failures are logged and rethrown, so an incomplete output is not taken as saved.
                 UtilUnit.logUnit.SetLog(LogUnit.eLogType.ALARM, MethodBase.GetCurrentMethod().Name, ex.Message, LogUnit.eLogLevel.MIDDLE);
+                throw;
             }
         }
 
@@ -86,6 +86,7 @@ namespace DB.Recipe
             catch (Exception ex)
             {
                 UtilUnit.logUnit.SetLog(LogUnit.eLogType.ALARM, MethodBase.GetCurrentMethod().Name, ex.Message, LogUnit.eLogLevel.MIDDLE);
+                throw;
             }
 
             return json;

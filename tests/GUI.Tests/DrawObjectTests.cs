@@ -227,6 +227,18 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void ASpiralThatDoesNotGrowIsDrawnEmptyInsteadOfHanging()
+        {
+            Spline spline = new Spline(P(0, 0), 0.1f, Color.Red);
+            System.Threading.Thread thread = new System.Threading.Thread(() => spline.IncreaseFactor = 0);
+            thread.Start();
+            bool ended = thread.Join(2000);
+            if (!ended) thread.Abort();
+            Assert.True(ended);
+            Assert.Empty(spline.P1);
+        }
+
+        [Fact]
         public void ZigZagSnapsToALinesVertexMidpointAndALineIntersection()
         {
             DataModel model = NewModel();

@@ -539,8 +539,8 @@ namespace ElteTo.Control.UserControl.Canvas
             m_p2.Clear();
           
             
-            // Ends only once the distance reaches Radius, so IncreaseFactor must be positive
-            // whenever InnerRadius is below Radius. If InnerRadius is already at or beyond Radius,
+            // Ends once the distance reaches Radius. An IncreaseFactor of zero or below never
+            // lets it grow there, so then, as when InnerRadius is already at or beyond Radius,
             // both lists stay empty.
             while(true)
             {
@@ -565,7 +565,7 @@ namespace ElteTo.Control.UserControl.Canvas
                 dist = Math.Sqrt(Math.Pow(posp.X, 2) + Math.Pow(posp.Y, 2));
 
                 // Points go into both lists together, so P1 and P2 always have the same count.
-                if (dist < m_radius)
+                if (dist < m_radius && m_increaseFactor > 0)
                 {
                     m_p1.Add(new UnitPoint(posp.X + Center.X, posp.Y + Center.Y));
                     m_p2.Add(new UnitPoint(posm.X + Center.X, posm.Y + Center.Y));

@@ -227,6 +227,17 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void ACloneKeepsLockAlignAndParameterSettings()
+        {
+            Dot dot = new Dot(P(1, 2), 0.1f, Color.Red) { Lock = true, AlignType = Dot.eAlignType.X_OFFSET, AlignID = 4 };
+            Spline spline = new Spline(P(1, 2), 0.1f, Color.Red) { Lock = true, AlignType = Spline.eAlignType.X_OFFSET, AlignID = 4 };
+            Group group = new Group { Lock = true, AlignType = Group.eAlignType.X_OFFSET, AlignID = 4, ScannerParamID = 5 };
+            RoiTool roi = new RoiTool { AlignID = 4 };
+            foreach (IDrawObject drawobject in new IDrawObject[] { dot, spline, group, roi })
+                Assert.Equal(ObjectXml(drawobject), ObjectXml(drawobject.Clone()));
+        }
+
+        [Fact]
         public void ASpiralThatDoesNotGrowIsDrawnEmptyInsteadOfHanging()
         {
             Spline spline = new Spline(P(0, 0), 0.1f, Color.Red);

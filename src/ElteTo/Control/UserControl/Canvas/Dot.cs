@@ -88,8 +88,8 @@ namespace ElteTo.Control.UserControl.Canvas
         }
 
         /// <summary>
-        /// Base state is copied first, then geometry, numbering, welding parameter and enable flag.
-        /// Type is assigned, but its getter still returns ObjectType.
+        /// Base state is copied first, then geometry, numbering, welding parameter, enable flag,
+        /// lock and align settings. Type is assigned, but its getter still returns ObjectType.
         /// </summary>
         public virtual void Copy(Dot acopy)
         {
@@ -101,6 +101,9 @@ namespace ElteTo.Control.UserControl.Canvas
             ScannerParamNo = acopy.ScannerParamNo;
             Enabled = acopy.Enabled;
             Selected = acopy.Selected;
+            Lock = acopy.Lock;
+            AlignType = acopy.AlignType;
+            AlignID = acopy.AlignID;
         }
 
         #region 객체 공통 속성 정의

@@ -276,6 +276,10 @@ namespace ElteTo.Control.UserControl.Canvas
             Selected = acopy.Selected;            
             Enabled = acopy.Enabled;
             MarkingCount = acopy.MarkingCount;
+            Lock = acopy.Lock;
+            AlignType = acopy.AlignType;
+            AlignID = acopy.AlignID;
+            ScannerParamNo = acopy.ScannerParamNo;
             // Members are deep-cloned and appended to the existing list, so this is meant for a
             // freshly constructed group.
             foreach (IDrawObject obj in acopy.SubObjects)

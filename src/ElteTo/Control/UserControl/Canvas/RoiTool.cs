@@ -311,6 +311,7 @@ namespace ElteTo.Control.UserControl.Canvas
             this.Selected = acopy.Selected;
 
             this.VisionProcessType = acopy.VisionProcessType;
+            this.AlignID = acopy.AlignID;
         }
 
         public void SaveRoiImage(string fileName, Bitmap image)

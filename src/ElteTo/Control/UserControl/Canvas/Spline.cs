@@ -90,10 +90,9 @@ namespace ElteTo.Control.UserControl.Canvas
         public virtual void Copy(Spline acopy)
         {
             base.Copy(acopy);
-            // The lists are assigned, not copied, so both objects then hold the same List
-            // instances. Regenerating either one clears and refills both.
-            P1 = acopy.P1;
-            P2 = acopy.P2;
+            // The lists are copied, so regenerating one object leaves the other's points alone.
+            P1 = new List<UnitPoint>(acopy.P1);
+            P2 = new List<UnitPoint>(acopy.P2);
             Center = acopy.Center;
             m_startAngle = acopy.m_startAngle;
             m_radius = acopy.m_radius;
@@ -108,6 +107,9 @@ namespace ElteTo.Control.UserControl.Canvas
             Enabled = acopy.Enabled;
             Selected = acopy.Selected;
             WeldingParameterID = acopy.WeldingParameterID;
+            Lock = acopy.Lock;
+            AlignType = acopy.AlignType;
+            AlignID = acopy.AlignID;
         }
 
         public RectangleF GetBoundingRect(ICanvas canvas)

@@ -238,6 +238,25 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void ASpiralIsHitOnItsOuterArmAndTurnsAboutThePivotAsAWhole()
+        {
+            Spline spline = new Spline(P(100, 0), 0.1f, Color.Red) { Radius = 50 };
+            Assert.True(spline.PointInObject(Canvas, P(145, 0)));
+            Assert.True(spline.ObjectInRectangle(Canvas, new RectangleF(40, -60, 120, 120), false));
+            Assert.False(spline.ObjectInRectangle(Canvas, new RectangleF(60, -40, 80, 80), false));
+
+            foreach (bool reverse in new[] { false, true })
+            {
+                spline.SplineDirection = reverse;
+                UnitPoint[] before = spline.P1.ToArray();
+                spline.Rotate(90, P(0, 0));
+                Assert.Equal(before.Length, spline.P1.Count);
+                for (int i = 0; i < before.Length; i += 100)
+                    AssertPoint(HitUtil.RotatePoint(90, before[i], P(0, 0)), spline.P1[i]);
+            }
+        }
+
+        [Fact]
         public void ASpiralThatDoesNotGrowIsDrawnEmptyInsteadOfHanging()
         {
             Spline spline = new Spline(P(0, 0), 0.1f, Color.Red);

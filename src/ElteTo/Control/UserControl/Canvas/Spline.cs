@@ -114,11 +114,11 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public RectangleF GetBoundingRect(ICanvas canvas)
         {
-            // Radius is passed as the width, so w is max(Radius / 2, 6 px). With Radius 5 at a
-            // zoom where 6 px is smaller, the corners below lie 1.25 units either side of Center.
-            float w = ThresholdWidth(canvas, m_radius);
-            UnitPoint s = new UnitPoint(m_center.X - w / 2, m_center.Y - w / 2);
-            UnitPoint e = new UnitPoint(m_center.X + w / 2, m_center.Y + w / 2);
+            // The box spans the outer Radius on every side of Center, padded by the pen's hit
+            // width (at least 6 px).
+            float w = ThresholdWidth(canvas, Width);
+            UnitPoint s = new UnitPoint(m_center.X - m_radius, m_center.Y - m_radius);
+            UnitPoint e = new UnitPoint(m_center.X + m_radius, m_center.Y + m_radius);
             return ScreenUtils.GetRect(s, e, w);
         }
 
@@ -496,9 +496,10 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public void Rotate(float angle, UnitPoint center)
         {
-            // Turning only shifts the start angle, so the spiral spins about its own Center and
-            // the given center point has no effect.
-            Angle += angle;
+            // Center turns about the given point, and the start angle turns with it; a reversed
+            // spiral is mirrored, so its start angle runs the other way.
+            Center = HitUtil.RotatePoint(angle, Center, center);
+            Angle += m_splineDirection ? -angle : angle;
         }
 
         public void MakeLength(float distance)

@@ -269,6 +269,21 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void ACrossingSelectionPicksAFrameCrossedOnlyAtItsTopOrBottom()
+        {
+            RectangleTool rectangle = new RectangleTool();
+            rectangle.DrawBound(P(0, 0), P(100, 50));
+            EllipseTool ellipse = new EllipseTool();
+            ellipse.DrawBound(P(0, 0), P(100, 50));
+            Group group = new Group();
+            group.IncludeObjects(new List<IDrawObject> { new Dot(P(0, 0), 0.1f, Color.Red), new Dot(P(100, 50), 0.1f, Color.Red) });
+            // across the top edge only, away from both sides
+            RectangleF crossing = new RectangleF(40, 40, 20, 20);
+            foreach (IDrawObject drawobject in new IDrawObject[] { rectangle, ellipse, group })
+                Assert.True(drawobject.ObjectInRectangle(Canvas, crossing, true));
+        }
+
+        [Fact]
         public void ZigZagSnapsToALinesVertexMidpointAndALineIntersection()
         {
             DataModel model = NewModel();

@@ -606,8 +606,9 @@ namespace ElteTo.Control.UserControl.Canvas
 
             if (anyPoint)
             {
-                // Only the sides P1–P2 and P3–P4 are tested, not P2–P3 or P4–P1.
-                return HitUtil.LineIntersectWithRect(P1, P2, rect) || HitUtil.LineIntersectWithRect(P3, P4, rect);
+                // Any of the four sides of the box crossing rect selects it.
+                return HitUtil.LineIntersectWithRect(P1, P2, rect) || HitUtil.LineIntersectWithRect(P2, P3, rect)
+                    || HitUtil.LineIntersectWithRect(P3, P4, rect) || HitUtil.LineIntersectWithRect(P4, P1, rect);
             }
             else
                 return rect.Contains(bound);

@@ -560,10 +560,12 @@ namespace ElteTo.Control.UserControl.Canvas
             RectangleF rectbounds = GetBoundingRect(canvas);
             if (anyPoint)
             {
-                // With anyPoint, only the left edge P1–P2 or the right edge P3–P4 crossing rect
-                // counts as a hit. Otherwise the whole padded bounding rect must lie inside rect.
+                // With anyPoint, any edge of the frame crossing rect counts as a hit. Otherwise the
+                // whole padded bounding rect must lie inside rect.
                 return (HitUtil.LineIntersectWithRect(P1, P2, rect) ||
-                    HitUtil.LineIntersectWithRect(P3, P4, rect));
+                    HitUtil.LineIntersectWithRect(P2, P3, rect) ||
+                    HitUtil.LineIntersectWithRect(P3, P4, rect) ||
+                    HitUtil.LineIntersectWithRect(P4, P1, rect));
             }
             else
                 return rect.Contains(rectbounds);

@@ -835,10 +835,11 @@ namespace ElteTo.Control.UserControl.Canvas
         {
             var objrect = this.GetBoundingRect(canvas);
 
-            // With anyPoint set, only the sides P1–P2 and P3–P4 are tested against the selection
-            // rectangle. Otherwise the whole margin-padded bounds must lie inside it.
+            // With anyPoint set, any of the four sides crossing the selection rectangle selects it.
+            // Otherwise the whole margin-padded bounds must lie inside it.
             if(anyPoint)
-            { return HitUtil.LineIntersectWithRect(P1, P2, rect) || HitUtil.LineIntersectWithRect(P3, P4, rect); }
+            { return HitUtil.LineIntersectWithRect(P1, P2, rect) || HitUtil.LineIntersectWithRect(P2, P3, rect)
+                || HitUtil.LineIntersectWithRect(P3, P4, rect) || HitUtil.LineIntersectWithRect(P4, P1, rect); }
             return rect.Contains(objrect);
         }
 

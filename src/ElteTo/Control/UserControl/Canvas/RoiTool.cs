@@ -378,9 +378,9 @@ namespace ElteTo.Control.UserControl.Canvas
 
             if (anyPoint)
             {
-                // Only edges P1-P2 and P3-P4 are tested, so a rectangle that touches just the
-                // other two edges does not select the ROI.
-                return HitUtil.LineIntersectWithRect(P1, P2, rect) || HitUtil.LineIntersectWithRect(P3, P4, rect);
+                // Any of the four edges crossing rect selects the ROI.
+                return HitUtil.LineIntersectWithRect(P1, P2, rect) || HitUtil.LineIntersectWithRect(P2, P3, rect)
+                    || HitUtil.LineIntersectWithRect(P3, P4, rect) || HitUtil.LineIntersectWithRect(P4, P1, rect);
             }
             else
                 return rect.Contains(bounding);

@@ -284,6 +284,19 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void AZigZagsBoundsTakeInItsPeaks()
+        {
+            ZigZag zigzag = new ZigZag(P(0, 0), P(100, 0), 0.1f, Color.Red) { Amplitude = 40 };
+            using (Bitmap bitmap = new Bitmap(16, 16))
+            using (Canvas.Graphics = Graphics.FromImage(bitmap))
+                zigzag.Draw(Canvas, RectangleF.Empty);
+            RectangleF bounds = zigzag.GetBoundingRect(Canvas);
+            Assert.True(zigzag.LineCenterPoints.All(peak => bounds.Contains(peak.Point)));
+            // a box around the straight line alone does not hold the whole zigzag
+            Assert.False(zigzag.ObjectInRectangle(Canvas, new RectangleF(-10, -10, 120, 20), false));
+        }
+
+        [Fact]
         public void ZigZagSnapsToALinesVertexMidpointAndALineIntersection()
         {
             DataModel model = NewModel();

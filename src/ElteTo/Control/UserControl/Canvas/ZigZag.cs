@@ -656,7 +656,9 @@ namespace ElteTo.Control.UserControl.Canvas
         public RectangleF GetBoundingRect(ICanvas canvas)
         {
             float ThresholdWidth = ZigZag.ThresholdWidth(canvas, Width);
-            RectangleF rect = ScreenUtils.GetRect(P1, P2, ThresholdWidth);
+            // The peaks stand half the amplitude off the P1-P2 line, so the margin takes them in
+            // at any angle.
+            RectangleF rect = ScreenUtils.GetRect(P1, P2, ThresholdWidth + m_amplitude * 0.5);
             return rect;
         }
 

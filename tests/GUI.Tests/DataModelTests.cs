@@ -214,6 +214,17 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void AGroupIsAsWideAndAsHighAsItsMembers()
+        {
+            DataModel model = ModelWithDots(0, 10);
+            model.ActiveLayer.Objects[1].Move(new UnitPoint(0, 20));
+            model.SelectAll();
+            Group group = model.GroupSelected();
+            Assert.Equal(10f, group.ObjectWidth);
+            Assert.Equal(20f, group.ObjectHeight);
+        }
+
+        [Fact]
         public void PagesAreCreatedCopiedDeletedAndSwitched()
         {
             DataModel model = ModelWithDots(1);

@@ -434,7 +434,8 @@ namespace ElteTo.Control.UserControl.Canvas
         [JsonIgnore]
         public float ObjectHeight
         {
-            get { return (float)Math.Round(P4.Y - P1.Y, 3); }
+            // Measured along Y only, like the width: the Y span of the P2–P1 edge.
+            get { return (float)Math.Round(P1.Y - P2.Y, 3); }
             set { m_heightLength = value; }
         }
 

@@ -310,8 +310,10 @@ namespace GUI.Tests
             Dot dot = DrawDot(0, 0);
             h.Click("lineToolStripMenuItem_Click");
             h.Click(P(10, 0), P(20, 0));
+            h.Click("Arc2PToolStripButton_Click");
+            h.Click(P(30, 0), P(40, 0));
             h.Click("selectToolStripMenuItem_Click");
-            Color line = h.Objects[1].Color;
+            Color line = h.Objects[1].Color, arc = h.Objects[2].Color;
             ElteTo.Scanner.UserControl.ScannerCanvas.ScannerCanvasUserCtrl.ScannerParams[2].Color = Color.Magenta;
             h.Click(P(0, 0));
             PropertyGrid grid = h.Field<PropertyGrid>("drawObjectPropertyGrid");
@@ -335,6 +337,7 @@ namespace GUI.Tests
             Assert.Equal(3, dot.ScannerParamID);
             Assert.Equal(Color.Magenta, dot.Color);
             Assert.Equal(line, h.Objects[1].Color);                     // ID 1 keeps its colour
+            Assert.Equal(arc, h.Objects[2].Color);
             Assert.DoesNotContain(UtilUnit.logUnit.LogBuffer, item => item.type == LogUnit.eLogType.ALARM);
             h.Paint();
         }

@@ -398,7 +398,10 @@ namespace ElteTo.Control.UserControl.Canvas
                 }
                 else if (obj is Arc)
                 {
-                    obj.Color = color;
+                    if (obj.ScannerParamID == index + 1)
+                    {
+                        obj.Color = color;
+                    }
                 }
                 else if (obj is Group)
                 {

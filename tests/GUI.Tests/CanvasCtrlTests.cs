@@ -286,6 +286,28 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void AnArcFromAStartToAnEndPointRunsTheWayAskedAlsoTheLongWayRound()
+        {
+            bool Passes(UnitPoint start, UnitPoint end, bool clockwise, UnitPoint through)
+            {
+                using (Bitmap bmp = new Bitmap(Canvas.Width, Canvas.Height))
+                using (Graphics g = Graphics.FromImage(bmp))
+                using (Pen pen = new Pen(Color.Red, 3))
+                {
+                    CanvasWrapper wrapper = new CanvasWrapper(Canvas, g, Canvas.ClientRectangle);
+                    wrapper.DrawArc(wrapper, pen, new UnitPoint(0, 0), start, end, clockwise);
+                    PointF p = Canvas.ToScreen(through);
+                    return bmp.GetPixel((int)Math.Round(p.X), (int)Math.Round(p.Y)).ToArgb() == Color.Red.ToArgb();
+                }
+            }
+            // three quarters of a circle of radius 10, from 0° to 270°, through 180°
+            Assert.True(Passes(new UnitPoint(10, 0), new UnitPoint(0, -10), false, new UnitPoint(-10, 0)));
+            Assert.True(Passes(new UnitPoint(0, -10), new UnitPoint(10, 0), true, new UnitPoint(-10, 0)));
+            // the short way stays short
+            Assert.False(Passes(new UnitPoint(10, 0), new UnitPoint(0, 10), false, new UnitPoint(-10, 0)));
+        }
+
+        [Fact]
         public void ArrayCopyPlacesColumnsAndRowsOfCopiesOfTheSelection()
         {
             Line line = DrawLine(0, 0, 2, 0);

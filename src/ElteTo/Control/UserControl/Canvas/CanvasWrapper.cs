@@ -181,27 +181,27 @@ namespace ElteTo.Control.UserControl.Canvas
 
             float sweepAngle = 0.0f;
 
-            // The sweep magnitude is the smaller arc between the two angles, at most 180 degrees,
-            // and the flag only sets its sign. For example, begin 10 and end 300 give a difference
-            // of 290, which becomes -70 when clockwise and 70 otherwise.
+            // The sweep runs from the begin angle to the final angle in the direction the flag
+            // asks, the long way round if need be. For example, begin 10 and end 300 give -70
+            // when clockwise and 290 otherwise.
             if (clockwise)
             {
-                sweepAngle = -1.0f * Math.Abs(beginAngle - finalAngle);
+                sweepAngle = (finalAngle - beginAngle) % 360.0f;
 
-                if (sweepAngle < -180)
+                if (sweepAngle > 0.0f)
                 {
-                    sweepAngle = (360 + sweepAngle) * -1;
+                    sweepAngle -= 360.0f;
                 }
 
                 m_canvas.DrawArc(canvas, pen, center, radius, beginAngle, sweepAngle);
             }
             else
             {
-                sweepAngle = Math.Abs(beginAngle - finalAngle);
+                sweepAngle = (finalAngle - beginAngle) % 360.0f;
 
-                if (sweepAngle > 180.0f)
+                if (sweepAngle < 0.0f)
                 {
-                    sweepAngle = 360.0f - sweepAngle;
+                    sweepAngle += 360.0f;
                 }
 
                 m_canvas.DrawArc(canvas, pen, center, radius, beginAngle, sweepAngle);

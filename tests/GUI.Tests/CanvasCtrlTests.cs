@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -305,6 +306,30 @@ namespace GUI.Tests
             Assert.True(Passes(new UnitPoint(0, -10), new UnitPoint(10, 0), true, new UnitPoint(-10, 0)));
             // the short way stays short
             Assert.False(Passes(new UnitPoint(10, 0), new UnitPoint(0, 10), false, new UnitPoint(-10, 0)));
+        }
+
+        [Fact]
+        public void ArrayCopyReadsADottedOffsetAlsoUnderACommaCulture()
+        {
+            DrawLine(0, 0, 2, 0);
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                using (var dialog = new ArrayCopyDialog())
+                {
+                    Field<TextBox>(dialog, "tbLineArrayColumnCount").Text = "2";
+                    Field<TextBox>(dialog, "tbWidthPerArray").Text = "2.5";
+                    SetField(dialog, "m_canvas", Canvas);
+                    Canvas.CommandSelectAll();
+                    Call(dialog, typeof(ArrayCopyDialog), "btnCopyLineArray_Click", null, EventArgs.Empty);
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+            Assert.Equal(new[] { 0.0, 2.5 }, Objects.Cast<Line>().Select(l => Math.Round(l.P1.X, 3)).OrderBy(x => x));
         }
 
         [Fact]

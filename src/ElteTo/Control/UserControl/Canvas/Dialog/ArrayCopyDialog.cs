@@ -95,11 +95,12 @@ namespace ElteTo.Control.UserControl.Canvas.Dialog
 			RectangleF rect = ScreenUtils.GetRect(points, 0.0);
 			List<PointF> offsets = new List<PointF>();
 			// Negative values cannot be typed, but an empty box or an out-of-range number makes
-			// int.Parse throw.
+			// int.Parse throw. The offset boxes take only '.' as the decimal point, so they are read
+			// in the invariant culture, whatever the system's separator.
 			uint columnCount = (uint)int.Parse(tbLineArrayColumnCount.Text);
 			uint rowCount = (uint)int.Parse(tbLineArrayRowCount.Text);
-			float widthOffset = (float)double.Parse(tbWidthPerArray.Text);
-			float heightOffset = (float)double.Parse(tbHeightPerArray.Text);
+			float widthOffset = (float)double.Parse(tbWidthPerArray.Text, System.Globalization.CultureInfo.InvariantCulture);
+			float heightOffset = (float)double.Parse(tbHeightPerArray.Text, System.Globalization.CultureInfo.InvariantCulture);
 			float offsetX = 0f;
 			float offsetY = 0f;
 			// Offsets go row by row; for 2 columns, 2 rows and 10 mm steps they are

@@ -274,7 +274,7 @@ namespace ElteTo.Control.UserControl.Canvas
         }
 
         [Browsable(false)]
-        public double DiagonalLine { get { return HitUtil.Distance(P1, P4); } }
+        public double DiagonalLine { get { return HitUtil.Distance(P1, P3); } }
         #endregion
 
         #region Contructor

@@ -641,8 +641,8 @@ namespace ElteTo.Control.UserControl.Canvas
         }
 
         /// <summary>
-        /// Members move first, then the four corners by the same offset. clientP1..P4 are not
-        /// shifted here.
+        /// Members move first, then the client rect is rebuilt from them and the four corners move
+        /// by the same offset.
         /// </summary>
         public void Move(UnitPoint offset)
         {
@@ -650,6 +650,7 @@ namespace ElteTo.Control.UserControl.Canvas
             {
                 item.Move(offset);
             }
+            CalculateClientRect(SubObjects);
             m_P1.X += offset.X;
             m_P1.Y += offset.Y;
             m_P2.X += offset.X;

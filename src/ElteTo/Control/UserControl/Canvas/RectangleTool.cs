@@ -463,7 +463,7 @@ namespace ElteTo.Control.UserControl.Canvas
         [System.ComponentModel.Browsable(false)]
         public double DiagonalLine
         {
-            get { return HitUtil.Distance(P1, P4); }
+            get { return HitUtil.Distance(P1, P3); }
         }
 
         protected UnitPoint m_startPoint = UnitPoint.Empty;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -285,6 +286,52 @@ namespace GUI.Tests
             Assert.Equal(Color.Gray.ToArgb(), Dao.SystemRecipe.CanvasFieldColor.ToArgb());
             Assert.True(Dao.SystemRecipe.EnableCanvasGrid);
             Assert.Contains("\"CanvasGridSpace\": \"2.5\"", File.ReadAllText(settings));
+        }
+
+        [Fact]
+        public void AnArcFromAStartToAnEndPointRunsTheWayAskedAlsoTheLongWayRound()
+        {
+            bool Passes(UnitPoint start, UnitPoint end, bool clockwise, UnitPoint through)
+            {
+                using (Bitmap bmp = new Bitmap(Canvas.Width, Canvas.Height))
+                using (Graphics g = Graphics.FromImage(bmp))
+                using (Pen pen = new Pen(Color.Red, 3))
+                {
+                    CanvasWrapper wrapper = new CanvasWrapper(Canvas, g, Canvas.ClientRectangle);
+                    wrapper.DrawArc(wrapper, pen, new UnitPoint(0, 0), start, end, clockwise);
+                    PointF p = Canvas.ToScreen(through);
+                    return bmp.GetPixel((int)Math.Round(p.X), (int)Math.Round(p.Y)).ToArgb() == Color.Red.ToArgb();
+                }
+            }
+            // three quarters of a circle of radius 10, from 0° to 270°, through 180°
+            Assert.True(Passes(new UnitPoint(10, 0), new UnitPoint(0, -10), false, new UnitPoint(-10, 0)));
+            Assert.True(Passes(new UnitPoint(0, -10), new UnitPoint(10, 0), true, new UnitPoint(-10, 0)));
+            // the short way stays short
+            Assert.False(Passes(new UnitPoint(10, 0), new UnitPoint(0, 10), false, new UnitPoint(-10, 0)));
+        }
+
+        [Fact]
+        public void ArrayCopyReadsADottedOffsetAlsoUnderACommaCulture()
+        {
+            DrawLine(0, 0, 2, 0);
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                using (var dialog = new ArrayCopyDialog())
+                {
+                    Field<TextBox>(dialog, "tbLineArrayColumnCount").Text = "2";
+                    Field<TextBox>(dialog, "tbWidthPerArray").Text = "2.5";
+                    SetField(dialog, "m_canvas", Canvas);
+                    Canvas.CommandSelectAll();
+                    Call(dialog, typeof(ArrayCopyDialog), "btnCopyLineArray_Click", null, EventArgs.Empty);
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+            Assert.Equal(new[] { 0.0, 2.5 }, Objects.Cast<Line>().Select(l => Math.Round(l.P1.X, 3)).OrderBy(x => x));
         }
 
         [Fact]

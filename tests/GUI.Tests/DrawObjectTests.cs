@@ -227,6 +227,76 @@ namespace GUI.Tests
         }
 
         [Fact]
+        public void ACloneKeepsLockAlignAndParameterSettings()
+        {
+            Dot dot = new Dot(P(1, 2), 0.1f, Color.Red) { Lock = true, AlignType = Dot.eAlignType.X_OFFSET, AlignID = 4 };
+            Spline spline = new Spline(P(1, 2), 0.1f, Color.Red) { Lock = true, AlignType = Spline.eAlignType.X_OFFSET, AlignID = 4 };
+            Group group = new Group { Lock = true, AlignType = Group.eAlignType.X_OFFSET, AlignID = 4, ScannerParamID = 5 };
+            RoiTool roi = new RoiTool { AlignID = 4 };
+            foreach (IDrawObject drawobject in new IDrawObject[] { dot, spline, group, roi })
+                Assert.Equal(ObjectXml(drawobject), ObjectXml(drawobject.Clone()));
+        }
+
+        [Fact]
+        public void ASpiralIsHitOnItsOuterArmAndTurnsAboutThePivotAsAWhole()
+        {
+            Spline spline = new Spline(P(100, 0), 0.1f, Color.Red) { Radius = 50 };
+            Assert.True(spline.PointInObject(Canvas, P(145, 0)));
+            Assert.True(spline.ObjectInRectangle(Canvas, new RectangleF(40, -60, 120, 120), false));
+            Assert.False(spline.ObjectInRectangle(Canvas, new RectangleF(60, -40, 80, 80), false));
+
+            foreach (bool reverse in new[] { false, true })
+            {
+                spline.SplineDirection = reverse;
+                UnitPoint[] before = spline.P1.ToArray();
+                spline.Rotate(90, P(0, 0));
+                Assert.Equal(before.Length, spline.P1.Count);
+                for (int i = 0; i < before.Length; i += 100)
+                    AssertPoint(HitUtil.RotatePoint(90, before[i], P(0, 0)), spline.P1[i]);
+            }
+        }
+
+        [Fact]
+        public void ASpiralThatDoesNotGrowIsDrawnEmptyInsteadOfHanging()
+        {
+            Spline spline = new Spline(P(0, 0), 0.1f, Color.Red);
+            System.Threading.Thread thread = new System.Threading.Thread(() => spline.IncreaseFactor = 0);
+            thread.Start();
+            bool ended = thread.Join(2000);
+            if (!ended) thread.Abort();
+            Assert.True(ended);
+            Assert.Empty(spline.P1);
+        }
+
+        [Fact]
+        public void ACrossingSelectionPicksAFrameCrossedOnlyAtItsTopOrBottom()
+        {
+            RectangleTool rectangle = new RectangleTool();
+            rectangle.DrawBound(P(0, 0), P(100, 50));
+            EllipseTool ellipse = new EllipseTool();
+            ellipse.DrawBound(P(0, 0), P(100, 50));
+            Group group = new Group();
+            group.IncludeObjects(new List<IDrawObject> { new Dot(P(0, 0), 0.1f, Color.Red), new Dot(P(100, 50), 0.1f, Color.Red) });
+            // across the top edge only, away from both sides
+            RectangleF crossing = new RectangleF(40, 40, 20, 20);
+            foreach (IDrawObject drawobject in new IDrawObject[] { rectangle, ellipse, group })
+                Assert.True(drawobject.ObjectInRectangle(Canvas, crossing, true));
+        }
+
+        [Fact]
+        public void AZigZagsBoundsTakeInItsPeaks()
+        {
+            ZigZag zigzag = new ZigZag(P(0, 0), P(100, 0), 0.1f, Color.Red) { Amplitude = 40 };
+            using (Bitmap bitmap = new Bitmap(16, 16))
+            using (Canvas.Graphics = Graphics.FromImage(bitmap))
+                zigzag.Draw(Canvas, RectangleF.Empty);
+            RectangleF bounds = zigzag.GetBoundingRect(Canvas);
+            Assert.True(zigzag.LineCenterPoints.All(peak => bounds.Contains(peak.Point)));
+            // a box around the straight line alone does not hold the whole zigzag
+            Assert.False(zigzag.ObjectInRectangle(Canvas, new RectangleF(-10, -10, 120, 20), false));
+        }
+
+        [Fact]
         public void ZigZagSnapsToALinesVertexMidpointAndALineIntersection()
         {
             DataModel model = NewModel();

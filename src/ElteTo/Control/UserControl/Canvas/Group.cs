@@ -276,6 +276,10 @@ namespace ElteTo.Control.UserControl.Canvas
             Selected = acopy.Selected;            
             Enabled = acopy.Enabled;
             MarkingCount = acopy.MarkingCount;
+            Lock = acopy.Lock;
+            AlignType = acopy.AlignType;
+            AlignID = acopy.AlignID;
+            ScannerParamNo = acopy.ScannerParamNo;
             // Members are deep-cloned and appended to the existing list, so this is meant for a
             // freshly constructed group.
             foreach (IDrawObject obj in acopy.SubObjects)
@@ -430,7 +434,8 @@ namespace ElteTo.Control.UserControl.Canvas
         [JsonIgnore]
         public float ObjectHeight
         {
-            get { return (float)Math.Round(P4.Y - P1.Y, 3); }
+            // Measured along Y only, like the width: the Y span of the P2–P1 edge.
+            get { return (float)Math.Round(P1.Y - P2.Y, 3); }
             set { m_heightLength = value; }
         }
 
@@ -556,10 +561,12 @@ namespace ElteTo.Control.UserControl.Canvas
             RectangleF rectbounds = GetBoundingRect(canvas);
             if (anyPoint)
             {
-                // With anyPoint, only the left edge P1–P2 or the right edge P3–P4 crossing rect
-                // counts as a hit. Otherwise the whole padded bounding rect must lie inside rect.
+                // With anyPoint, any edge of the frame crossing rect counts as a hit. Otherwise the
+                // whole padded bounding rect must lie inside rect.
                 return (HitUtil.LineIntersectWithRect(P1, P2, rect) ||
-                    HitUtil.LineIntersectWithRect(P3, P4, rect));
+                    HitUtil.LineIntersectWithRect(P2, P3, rect) ||
+                    HitUtil.LineIntersectWithRect(P3, P4, rect) ||
+                    HitUtil.LineIntersectWithRect(P4, P1, rect));
             }
             else
                 return rect.Contains(rectbounds);
@@ -634,8 +641,8 @@ namespace ElteTo.Control.UserControl.Canvas
         }
 
         /// <summary>
-        /// Members move first, then the four corners by the same offset. clientP1..P4 are not
-        /// shifted here.
+        /// Members move first, then the client rect is rebuilt from them and the four corners move
+        /// by the same offset.
         /// </summary>
         public void Move(UnitPoint offset)
         {
@@ -643,6 +650,7 @@ namespace ElteTo.Control.UserControl.Canvas
             {
                 item.Move(offset);
             }
+            CalculateClientRect(SubObjects);
             m_P1.X += offset.X;
             m_P1.Y += offset.Y;
             m_P2.X += offset.X;

@@ -90,10 +90,9 @@ namespace ElteTo.Control.UserControl.Canvas
         public virtual void Copy(Spline acopy)
         {
             base.Copy(acopy);
-            // The lists are assigned, not copied, so both objects then hold the same List
-            // instances. Regenerating either one clears and refills both.
-            P1 = acopy.P1;
-            P2 = acopy.P2;
+            // The lists are copied, so regenerating one object leaves the other's points alone.
+            P1 = new List<UnitPoint>(acopy.P1);
+            P2 = new List<UnitPoint>(acopy.P2);
             Center = acopy.Center;
             m_startAngle = acopy.m_startAngle;
             m_radius = acopy.m_radius;
@@ -108,15 +107,18 @@ namespace ElteTo.Control.UserControl.Canvas
             Enabled = acopy.Enabled;
             Selected = acopy.Selected;
             WeldingParameterID = acopy.WeldingParameterID;
+            Lock = acopy.Lock;
+            AlignType = acopy.AlignType;
+            AlignID = acopy.AlignID;
         }
 
         public RectangleF GetBoundingRect(ICanvas canvas)
         {
-            // Radius is passed as the width, so w is max(Radius / 2, 6 px). With Radius 5 at a
-            // zoom where 6 px is smaller, the corners below lie 1.25 units either side of Center.
-            float w = ThresholdWidth(canvas, m_radius);
-            UnitPoint s = new UnitPoint(m_center.X - w / 2, m_center.Y - w / 2);
-            UnitPoint e = new UnitPoint(m_center.X + w / 2, m_center.Y + w / 2);
+            // The box spans the outer Radius on every side of Center, padded by the pen's hit
+            // width (at least 6 px).
+            float w = ThresholdWidth(canvas, Width);
+            UnitPoint s = new UnitPoint(m_center.X - m_radius, m_center.Y - m_radius);
+            UnitPoint e = new UnitPoint(m_center.X + m_radius, m_center.Y + m_radius);
             return ScreenUtils.GetRect(s, e, w);
         }
 
@@ -494,9 +496,10 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public void Rotate(float angle, UnitPoint center)
         {
-            // Turning only shifts the start angle, so the spiral spins about its own Center and
-            // the given center point has no effect.
-            Angle += angle;
+            // Center turns about the given point, and the start angle turns with it; a reversed
+            // spiral is mirrored, so its start angle runs the other way.
+            Center = HitUtil.RotatePoint(angle, Center, center);
+            Angle += m_splineDirection ? -angle : angle;
         }
 
         public void MakeLength(float distance)
@@ -539,8 +542,8 @@ namespace ElteTo.Control.UserControl.Canvas
             m_p2.Clear();
           
             
-            // Ends only once the distance reaches Radius, so IncreaseFactor must be positive
-            // whenever InnerRadius is below Radius. If InnerRadius is already at or beyond Radius,
+            // Ends once the distance reaches Radius. An IncreaseFactor of zero or below never
+            // lets it grow there, so then, as when InnerRadius is already at or beyond Radius,
             // both lists stay empty.
             while(true)
             {
@@ -565,7 +568,7 @@ namespace ElteTo.Control.UserControl.Canvas
                 dist = Math.Sqrt(Math.Pow(posp.X, 2) + Math.Pow(posp.Y, 2));
 
                 // Points go into both lists together, so P1 and P2 always have the same count.
-                if (dist < m_radius)
+                if (dist < m_radius && m_increaseFactor > 0)
                 {
                     m_p1.Add(new UnitPoint(posp.X + Center.X, posp.Y + Center.Y));
                     m_p2.Add(new UnitPoint(posm.X + Center.X, posm.Y + Center.Y));

@@ -792,15 +792,15 @@ namespace ElteTo.Common
             double yy = 0;
             double xy = 0;
 
-            double n;
-            double n1;
-            double n2;
-            double n3;
-            double n4;
-            double n5;
-            double n6;
-            double n7;
-            double n8;
+            double count;
+            double ssX;
+            double ssY;
+            double rNumerator;
+            double rDenominatorSquared;
+            double ssXY;
+            double meanX;
+            double meanY;
+            double correlation;
 
             for (int i = 0; i < point.Count; i++)
             {
@@ -814,30 +814,30 @@ namespace ElteTo.Common
                 yy += pointY * pointY;
             }
 
-            // With fewer than two points or all X equal, n1 is zero and slope and intercept become
+            // With fewer than two points or all X equal, ssX is zero and slope and intercept become
             // NaN or infinity.
-            n = point.Count;
+            count = point.Count;
 
-            n1 = xx - (x * x / n);
+            ssX = xx - (x * x / count);
 
-            n2 = yy - (y * y / n);
+            ssY = yy - (y * y / count);
 
-            n3 = n * xy - (x * y);
+            rNumerator = count * xy - (x * y);
 
-            n4 = (n * xx - (x * x)) * (n * yy - (y * y));
+            rDenominatorSquared = (count * xx - (x * x)) * (count * yy - (y * y));
 
-            n5 = xy - ((x * y) / n);
+            ssXY = xy - ((x * y) / count);
 
-            n6 = x / n;
+            meanX = x / count;
 
-            n7 = y / n;
+            meanY = y / count;
 
-            // n8 is the correlation coefficient; it and n2 are computed but not returned.
-            n8 = n3 / Math.Sqrt(n4);
+            // The correlation coefficient and ssY are computed but not returned.
+            correlation = rNumerator / Math.Sqrt(rDenominatorSquared);
 
-            yIntercept = n7 - ((n5 / n1) * n6);
+            yIntercept = meanY - ((ssXY / ssX) * meanX);
 
-            slope = n5 / n1;
+            slope = ssXY / ssX;
         }
 
         public static string Right(string target, int length)

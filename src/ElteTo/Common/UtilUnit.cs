@@ -606,7 +606,7 @@ namespace ElteTo.Common
             // Byte"; integer division drops remainders, e.g. 1536 KB shows as 1 MB.
             while (memorySize > 1024)
             {
-                memorySize = (long)memorySize / 1024;
+                memorySize = memorySize / 1024;
                 type++;
             }
             MemorySizeType memoryType = (MemorySizeType)type;

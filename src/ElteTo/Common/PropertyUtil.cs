@@ -125,8 +125,7 @@ namespace ElteTo.Common
 
             try
             {
-                object retvalue = Convert.ChangeType(value, type);
-                return retvalue;
+                return Convert.ChangeType(value, type);
             }
             catch
             {

@@ -515,7 +515,7 @@ namespace ElteTo.Common
             StringBuilder valueStr = new StringBuilder(255);
             // The buffer holds 255 chars, so longer values come back truncated; a missing key
             // gives "" through the empty default.
-            int i = GetPrivateProfileString(section, key, "", valueStr, 255, fileName);
+            GetPrivateProfileString(section, key, "", valueStr, 255, fileName);
             value = valueStr.ToString();
         }
 
@@ -598,7 +598,6 @@ namespace ElteTo.Common
         {
             long memorySize = Process.GetCurrentProcess().WorkingSet64;
 
-            string ret = string.Empty;
             StringBuilder sb = new StringBuilder();
 
             int type = 0;
@@ -611,7 +610,6 @@ namespace ElteTo.Common
             }
             MemorySizeType memoryType = (MemorySizeType)type;
             sb.AppendFormat("Process Memory: {0} {1}", memorySize, memoryType.ToString());
-            ret = sb.ToString();
 
             return sb.ToString();
         }

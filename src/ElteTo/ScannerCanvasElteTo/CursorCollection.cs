@@ -18,9 +18,6 @@ namespace ElteTo.ScannerCanvasElteTo
         public void AddCursor(object key, string resourcename)
         {
             string s = "Resources." + resourcename;
-            System.Type t = this.GetType();
-
-
 
             // The resource name is resolved relative to this type's namespace.
             Cursor c = new Cursor(this.GetType(), s);

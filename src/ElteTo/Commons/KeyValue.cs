@@ -85,8 +85,8 @@ namespace ElteTo.Commons
         {
             // Copy the delegate to a local so a handler removed by another thread between the null
             // check and the call cannot cause a null reference.
-            EventHandler<ValidateEventArgs> val = Validate;
-            if (val != null)
+            EventHandler<ValidateEventArgs> handler = Validate;
+            if (handler != null)
             {
                 var valueEventArgs = new ValidateEventArgs(newValue)
                 {
@@ -95,7 +95,7 @@ namespace ElteTo.Commons
 
                 // All subscribed handlers share one args object, so the last handler to set Cancel
                 // or ErrorText decides the outcome.
-                val(this, valueEventArgs);
+                handler(this, valueEventArgs);
 
                 if (valueEventArgs.Cancel)
                 {

@@ -901,8 +901,8 @@ namespace ElteTo.Scanner
         {
             // A missing file is not an error. The user is told, and the defaults that the
             // constructor built are written out as a new file.
-            FileInfo tmpvar = new FileInfo(m_scannerParamFile);
-            if (!tmpvar.Exists)
+            FileInfo fileInfo = new FileInfo(m_scannerParamFile);
+            if (!fileInfo.Exists)
             {
                 MessageBox.Show(string.Format("파일({0})이 존재하지 않습니다. 기본 데이터의 파일을 생성합니다.",
                 m_scannerParamFile), "파일 읽기 에러", MessageBoxButtons.OK, MessageBoxIcon.Error);

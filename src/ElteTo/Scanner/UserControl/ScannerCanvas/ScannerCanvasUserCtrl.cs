@@ -271,7 +271,7 @@ namespace ElteTo.Scanner.UserControl.ScannerCanvas
             // non-empty tool hint overrides both.
             if (m_canvas.NewObject != null)
             {
-                IDrawObject drawObject = m_canvas.NewObject as IDrawObject;
+                IDrawObject drawObject = m_canvas.NewObject;
                 if (drawObject != null) info = drawObject.GetInfoAsString();
             }
             else

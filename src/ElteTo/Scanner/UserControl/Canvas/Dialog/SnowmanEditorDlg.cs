@@ -220,7 +220,7 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
                     // The preset angle is parsed from the control name after its first seven
                     // characters, so "pbAngle135" yields 135; renaming any preview box breaks this
                     // parse with a FormatException.
-                    int angle = Convert.ToInt16(pictureBox.Name.ToString().Substring(7));
+                    int angle = Convert.ToInt16(pictureBox.Name.Substring(7));
                     g.RotateTransform(-angle);
 
                     // X축 기준으로 눈사람 모양 그리기

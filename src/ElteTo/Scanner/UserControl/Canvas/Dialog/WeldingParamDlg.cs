@@ -596,7 +596,7 @@ public class WeldingParamDlg : FormBase
                         var param = new ScannerParam();
                         XmlUtil.ParseProperties(ee, param);
                         if (index < m_scannerParams.Count) m_scannerParams[index] = param;
-                        else m_scannerParams.Add((ScannerParam)param);
+                        else m_scannerParams.Add(param);
                         index++;
                     }
                 }

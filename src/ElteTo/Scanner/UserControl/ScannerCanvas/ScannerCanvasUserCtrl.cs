@@ -245,9 +245,7 @@ namespace ElteTo.Scanner.UserControl.ScannerCanvas
 
         public IDrawObject AddSingleLine(PointF pt1, PointF pt2, System.Drawing.Color color)
         {
-            IDrawObject newLine = m_data.AddObject("Line", new UnitPoint(pt1.X, pt1.Y), new UnitPoint(pt2.X, pt2.Y), color);
-
-            return newLine;
+            return m_data.AddObject("Line", new UnitPoint(pt1.X, pt1.Y), new UnitPoint(pt2.X, pt2.Y), color);
         }
 
         public void DeleteAllSingleLines()
@@ -258,9 +256,7 @@ namespace ElteTo.Scanner.UserControl.ScannerCanvas
 
         public IDrawObject AddGroup(PointF pt1, PointF pt2, System.Drawing.Color color)
         {
-            IDrawObject newGroup = m_data.AddObject("Group", new UnitPoint(pt1.X, pt1.Y), new UnitPoint(pt2.X, pt2.Y), color);
-
-            return newGroup;
+            return m_data.AddObject("Group", new UnitPoint(pt1.X, pt1.Y), new UnitPoint(pt2.X, pt2.Y), color);
         }
 
         public void SetPositionInfo(UnitPoint unitpos)

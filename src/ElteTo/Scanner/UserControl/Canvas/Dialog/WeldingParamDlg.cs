@@ -50,8 +50,7 @@ public class WeldingParamDlg : FormBase
         // Deep Clone
         foreach (var item in ScannerCanvasUserCtrl.ScannerParams)
         {
-            var param = item.Clone();
-            m_scannerParams.Add(param);
+            m_scannerParams.Add(item.Clone());
         }
 
         // The enum data sources must be bound before ScannerParamToDialog runs, so that setting
@@ -620,8 +619,7 @@ public class WeldingParamDlg : FormBase
         ScannerCanvasUserCtrl.ScannerParams.Clear();
         foreach( var param in m_scannerParams)
         {
-            var p = new ScannerParam();
-            p = param.Clone();
+            var p = param.Clone();
             
             // Uses the set's own No as the colour index, and updates the colour list even for sets
             // whose colour did not change.

@@ -176,14 +176,14 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
             // The rod is 20% of the height and 60% of the width, starting 10 px from the left; the
             // arrowhead is twice the rod thickness and half the rod length, e.g. on 100x100 a
             // 20x60 rod with a 40-high, 30-long head.
-            int rodLength = (int)(height * 0.2);
+            int rodHeight = (int)(height * 0.2);
             int rodWidth = (int)(width * 0.6);
 
-            Rectangle srect = new Rectangle(10, height / 2 - rodLength / 2, rodWidth, rodLength);
-            g.FillRectangle(Brushes.LimeGreen, srect);
+            Rectangle rodRect = new Rectangle(10, height / 2 - rodHeight / 2, rodWidth, rodHeight);
+            g.FillRectangle(Brushes.LimeGreen, rodRect);
 
 
-            int arrowWidth = rodLength * 2;
+            int arrowWidth = rodHeight * 2;
             int arrowHeight = (int)(rodWidth * 0.5);
             Point[] arrowPoints = new Point[]
             {
@@ -301,8 +301,8 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
             int bodyWidthPixel = (int)(bodyWidth * ratio);
             int bodyHeightPixel = (int)(bodyHeight * ratio);
 
-            Bitmap bitmap1 = new Bitmap(width, height);
-            using (Graphics g = Graphics.FromImage(bitmap1))
+            Bitmap bitmap = new Bitmap(width, height);
+            using (Graphics g = Graphics.FromImage(bitmap))
             {
                 using (Pen pen = new Pen(Color.Blue, 3))
                 {
@@ -323,7 +323,7 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
             Bitmap canvasCopy = (Bitmap)canvas.Clone();
             using (Graphics g = Graphics.FromImage(canvasCopy))
             {
-                g.DrawImage(bitmap1, 0, 0);
+                g.DrawImage(bitmap, 0, 0);
             }
 
             // 픽쳐박스에 설정
@@ -362,8 +362,8 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
 
 
 
-            Bitmap bitmap1 = new Bitmap(width, height);
-            using (Graphics g = Graphics.FromImage(bitmap1))
+            Bitmap bitmap = new Bitmap(width, height);
+            using (Graphics g = Graphics.FromImage(bitmap))
             {
                 using (Pen pen = new Pen(Color.Pink, 3))
                 {
@@ -381,7 +381,7 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
 
             // Each pass opens a new Graphics on the same bitmap, so the previous translate and
             // rotate do not carry over.
-            using (Graphics g = Graphics.FromImage(bitmap1))
+            using (Graphics g = Graphics.FromImage(bitmap))
             {
                 using (Pen pen = new Pen(Color.Blue, 3))
                 {
@@ -393,7 +393,7 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
                 }
             }
 
-            using (Graphics g = Graphics.FromImage(bitmap1))
+            using (Graphics g = Graphics.FromImage(bitmap))
             {
                 using (Pen pen = new Pen(Color.Red, 3))
                 {
@@ -413,7 +413,7 @@ namespace ElteTo.Scanner.UserControl.Canvas.Dialog
             Bitmap canvasCopy = (Bitmap)canvas.Clone();
             using (Graphics g = Graphics.FromImage(canvasCopy))
             {
-                g.DrawImage(bitmap1, 0, 0);
+                g.DrawImage(bitmap, 0, 0);
             }
 
             // 픽쳐박스에 설정

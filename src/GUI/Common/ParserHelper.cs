@@ -122,7 +122,7 @@ namespace GUI.Common
                     // DXF arc angles are in degrees, so they pass through unconverted.
                     case DxfEntityType.Arc:
                         var arc = (DxfArc)entity;
-                        System.Console.WriteLine($"Arc with center {arc.Center}, radius {arc.Radius}, startPoint angle {arc.StartAngle}, end angle {arc.EndAngle}");
+                        System.Console.WriteLine($"Arc with center {arc.Center}, radius {arc.Radius}, start angle {arc.StartAngle}, end angle {arc.EndAngle}");
                         dataModelParams.Add(new AddObjectParam()
                         {
                             ObjectType = "ArcCR",
@@ -159,7 +159,7 @@ namespace GUI.Common
                         break;
                     case DxfEntityType.Ellipse:
                         var ellipse = (DxfEllipse)entity;
-                        System.Console.WriteLine($"Ellipse with center {ellipse.Center}, major axis direction {ellipse.MajorAxis}, and normal {ellipse.Normal}, startPoint {ellipse.StartParameter}, end {ellipse.EndParameter} ");
+                        System.Console.WriteLine($"Ellipse with center {ellipse.Center}, major axis direction {ellipse.MajorAxis}, and normal {ellipse.Normal}, start {ellipse.StartParameter}, end {ellipse.EndParameter} ");
                         // These are the axis-aligned corners before rotation. Example: center
                         // (0,0), major length 5 and minor length 2 give (-5,-2) and (5,2).
                         UnitPoint ellipsePt1 = new UnitPoint(ellipse.Center.X - ellipse.MajorAxis.Length, ellipse.Center.Y - ellipse.MinorAxis().Length);

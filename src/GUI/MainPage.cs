@@ -481,7 +481,7 @@ namespace GUI
         float EventHandleGetOffsetAngle()
         {
             // The canvas always receives a fixed rotation step of 90 degrees from this callback.
-            return (float)90f;
+            return 90f;
         }
         void EventHandleChangeSnapMode(bool snapMode)
         {

@@ -34,7 +34,7 @@ namespace GUI.Common
                         Center = nonInsert.Center + offset,
                         StartAngle = nonInsert.StartAngle,
                         EndAngle = nonInsert.EndAngle,
-                        MajorRadius = (float)nonInsert.MajorRadius,
+                        MajorRadius = nonInsert.MajorRadius,
                     };
                 case "Line":
                     return new AddObjectParam()

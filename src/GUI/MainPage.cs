@@ -630,21 +630,21 @@ namespace GUI
         {
             // With no argument, the current work recipe path decides where the helper file lives.
             string recipeFileName = inputStr == null ? DB.Dao.SystemRecipe.WorkRecipeFile : inputStr;
-            string filePath1 = recipeFileName.Replace(Path.GetFileName(recipeFileName), "FieldHelper.json");
-            DB.RecipeFieldScan.Instance.SaveFieldHelper(filePath1);
+            string fieldHelperFile = recipeFileName.Replace(Path.GetFileName(recipeFileName), "FieldHelper.json");
+            DB.RecipeFieldScan.Instance.SaveFieldHelper(fieldHelperFile);
             // defaultScoutName and defaultChildRowBufCols stay null until UpdateDefaultField has
             // been called.
-            DB.RecipeFieldScan.Instance.LoadFieldHelper(filePath1, ScannerCanvasCtrlTeaching.Model.Layers.Count(), defaultScoutName, defaultChildRowBufCols);
+            DB.RecipeFieldScan.Instance.LoadFieldHelper(fieldHelperFile, ScannerCanvasCtrlTeaching.Model.Layers.Count(), defaultScoutName, defaultChildRowBufCols);
         }
         private Image CompressImageBuffer1 = null;
         private Image CompressImageBuffer2 = null;
         private void ChangeScoutImage()
         {
             Image image = null;
-            string tempRecipeFileName = DB.Dao.SystemRecipe.ScannerFieldImageFile;
+            string fieldImageFile = DB.Dao.SystemRecipe.ScannerFieldImageFile;
             // Looks up the image file stored for the page at the current combo index.
-            // tempRecipeFileName is passed by ref and may be changed by GetPageImageName.
-            string fileName = DB.RecipeFieldScan.Instance.GetPageImageName(DB.RecipeFieldScan.Instance.GetAutoPageName(toolStripComboBoxPage.SelectedIndex), ref tempRecipeFileName);
+            // GetPageImageName returns fieldImageFile (passed by ref) when the page is not stored.
+            string fileName = DB.RecipeFieldScan.Instance.GetPageImageName(DB.RecipeFieldScan.Instance.GetAutoPageName(toolStripComboBoxPage.SelectedIndex), ref fieldImageFile);
             if (File.Exists(fileName))
             {
                 try
@@ -1413,12 +1413,12 @@ namespace GUI
             try
             {
                 // Retrieve whether the Ctrl key has been pressed
-                bool KeyDown = (ModifierKeys == Keys.Control);
+                bool KeyCtrlDown = (ModifierKeys == Keys.Control);
                 bool KeyShiftDown = (ModifierKeys == Keys.Shift);
 
                 // A Ctrl-click on a node that is already selected cancels the normal selection and
                 // removes that node from the multi-selection instead.
-                if (KeyDown && m_coll.Contains(e.Node))
+                if (KeyCtrlDown && m_coll.Contains(e.Node))
                 {
                     e.Cancel = true;
                     removePaintFromNodes(m_coll);
@@ -1428,7 +1428,7 @@ namespace GUI
 
                     return;
                 }
-                else if (KeyDown | KeyShiftDown && m_lastNode.Level != e.Node.Level)
+                else if (KeyCtrlDown | KeyShiftDown && m_lastNode.Level != e.Node.Level)
                 {
                     e.Cancel = true;
                     return;
@@ -1454,11 +1454,11 @@ namespace GUI
             try
             {
                 // Retrieve whether the Ctrl key has been pressed
-                bool KeyDown = (ModifierKeys == Keys.Control);
+                bool KeyCtrlDown = (ModifierKeys == Keys.Control);
                 bool KeyShiftDown = (ModifierKeys == Keys.Shift);
 
-                // if KeyDown is true then enter
-                if (KeyDown)
+                // if KeyCtrlDown is true then enter
+                if (KeyCtrlDown)
                 {
                     // Ctrl toggles a single node in or out of m_coll. The old highlight is cleared
                     // before the removal, and the remaining nodes are then repainted.
@@ -1775,10 +1775,10 @@ namespace GUI
 
         private void toolStripTextBoxMoveOffset_Leave(object sender, EventArgs e)
         {
-            double trySilver = 0;
+            double moveOffset = 0;
             // Any text that is not a valid double is replaced with 0. The arrow-key moves and the
             // offset callback parse this box without checking it.
-            if(double.TryParse(toolStripTextBoxMoveOffset.Text, out trySilver) == false)
+            if(double.TryParse(toolStripTextBoxMoveOffset.Text, out moveOffset) == false)
             {
                 toolStripTextBoxMoveOffset.Text = 0.ToString();
             }

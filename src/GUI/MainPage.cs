@@ -535,7 +535,6 @@ namespace GUI
             ScannerCanvasCtrlTeaching.Canvas.CommandEscape();
             DB.Dao.WeldingLinesRecipe.Save(fullpath, includeModel);
 
-            string filePath1 = fullpath.Replace(Path.GetFileName(fullpath), "FieldHelper.json");
             SaveAndLoadFieldScanFromTelvizoDb(fullpath);
         }
         /// <summary>

@@ -1325,8 +1325,8 @@ namespace GUI
             else if (e.KeyCode == Keys.Up)
             {
                 // Arrow keys move the selection by the value in the offset box, with up as +Y. The
-                // Leave handler resets unparsable text to 0, so a normal value gives no move at
-                // all.
+                // Leave handler resets unparsable text to 0, so text that was not a number gives no
+                // move at all.
                 moveOffset = double.Parse(toolStripTextBoxMoveOffset.Text);
                 ScannerCanvasCtrlTeaching.Model.MoveObjects(new UnitPoint(0, moveOffset), ScannerCanvasCtrlTeaching.Model.SelectedObjects, true);
                 ScannerCanvasCtrlTeaching.Canvas.DoInvalidate(true);
@@ -1821,9 +1821,9 @@ namespace GUI
             //스캐너 영역을 의미하는 INSERT를 가져오기 위한 RECT 정보
             RectangleF scannerArea = ParserHelper.GetRect(otherObjList);
 
-            // Each INSERT is paired with every non-INSERT block entity, and GetCandidate filters
-            // each pair against the scanner area. With 3 inserts and 10 entities, 30 pairs are
-            // checked.
+            // Each INSERT is paired with every non-INSERT block entity, and GetCandidate moves
+            // the entity by the insert location plus the scanner area's origin. With 3 inserts and
+            // 10 entities, 30 pairs are made.
             var candidate = resultInsertEntities.SelectMany(insert => insertNonRectList.Select(nonInsert => ParserHelper.GetCandidate(insert, nonInsert, scannerArea)));
 
             ParserHelper.AddObjects(candidate, ScannerCanvasCtrlTeaching);

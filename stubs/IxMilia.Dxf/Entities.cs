@@ -57,7 +57,7 @@ namespace IxMilia.Dxf.Entities
         public bool IsClosed { get; set; }
     }
 
-    /// <summary>A polyline vertex; equal when X and Y are equal (so IndexOf finds the first equal vertex).</summary>
+    /// <summary>A polyline vertex; equal when X and Y are equal.</summary>
     public class DxfLwPolylineVertex
     {
         public double X { get; }

@@ -1989,7 +1989,6 @@ namespace GUI
             this.drawObjectPropertyGrid = new System.Windows.Forms.PropertyGrid();
             this.toolStripComboBox10 = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripLabelmm = new System.Windows.Forms.ToolStripLabel();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerMain)).BeginInit();
             this.splitContainerMain.Panel1.SuspendLayout();
             this.splitContainerMain.Panel2.SuspendLayout();

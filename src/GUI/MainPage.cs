@@ -481,7 +481,7 @@ namespace GUI
         float EventHandleGetOffsetAngle()
         {
             // The canvas always receives a fixed rotation step of 90 degrees from this callback.
-            return (float)90f;
+            return 90f;
         }
         void EventHandleChangeSnapMode(bool snapMode)
         {
@@ -535,7 +535,6 @@ namespace GUI
             ScannerCanvasCtrlTeaching.Canvas.CommandEscape();
             DB.Dao.WeldingLinesRecipe.Save(fullpath, includeModel);
 
-            string filePath1 = fullpath.Replace(Path.GetFileName(fullpath), "FieldHelper.json");
             SaveAndLoadFieldScanFromTelvizoDb(fullpath);
         }
         /// <summary>
@@ -630,21 +629,21 @@ namespace GUI
         {
             // With no argument, the current work recipe path decides where the helper file lives.
             string recipeFileName = inputStr == null ? DB.Dao.SystemRecipe.WorkRecipeFile : inputStr;
-            string filePath1 = recipeFileName.Replace(Path.GetFileName(recipeFileName), "FieldHelper.json");
-            DB.RecipeFieldScan.Instance.SaveFieldHelper(filePath1);
+            string fieldHelperFile = recipeFileName.Replace(Path.GetFileName(recipeFileName), "FieldHelper.json");
+            DB.RecipeFieldScan.Instance.SaveFieldHelper(fieldHelperFile);
             // defaultScoutName and defaultChildRowBufCols stay null until UpdateDefaultField has
             // been called.
-            DB.RecipeFieldScan.Instance.LoadFieldHelper(filePath1, ScannerCanvasCtrlTeaching.Model.Layers.Count(), defaultScoutName, defaultChildRowBufCols);
+            DB.RecipeFieldScan.Instance.LoadFieldHelper(fieldHelperFile, ScannerCanvasCtrlTeaching.Model.Layers.Count(), defaultScoutName, defaultChildRowBufCols);
         }
         private Image CompressImageBuffer1 = null;
         private Image CompressImageBuffer2 = null;
         private void ChangeScoutImage()
         {
             Image image = null;
-            string tempRecipeFileName = DB.Dao.SystemRecipe.ScannerFieldImageFile;
+            string fieldImageFile = DB.Dao.SystemRecipe.ScannerFieldImageFile;
             // Looks up the image file stored for the page at the current combo index.
-            // tempRecipeFileName is passed by ref and may be changed by GetPageImageName.
-            string fileName = DB.RecipeFieldScan.Instance.GetPageImageName(DB.RecipeFieldScan.Instance.GetAutoPageName(toolStripComboBoxPage.SelectedIndex), ref tempRecipeFileName);
+            // GetPageImageName returns fieldImageFile (passed by ref) when the page is not stored.
+            string fileName = DB.RecipeFieldScan.Instance.GetPageImageName(DB.RecipeFieldScan.Instance.GetAutoPageName(toolStripComboBoxPage.SelectedIndex), ref fieldImageFile);
             if (File.Exists(fileName))
             {
                 try
@@ -1326,8 +1325,8 @@ namespace GUI
             else if (e.KeyCode == Keys.Up)
             {
                 // Arrow keys move the selection by the value in the offset box, with up as +Y. The
-                // Leave handler resets unparsable text to 0, so a normal value gives no move at
-                // all.
+                // Leave handler resets unparsable text to 0, so text that was not a number gives no
+                // move at all.
                 moveOffset = double.Parse(toolStripTextBoxMoveOffset.Text);
                 ScannerCanvasCtrlTeaching.Model.MoveObjects(new UnitPoint(0, moveOffset), ScannerCanvasCtrlTeaching.Model.SelectedObjects, true);
                 ScannerCanvasCtrlTeaching.Canvas.DoInvalidate(true);
@@ -1413,12 +1412,12 @@ namespace GUI
             try
             {
                 // Retrieve whether the Ctrl key has been pressed
-                bool KeyDown = (ModifierKeys == Keys.Control);
+                bool KeyCtrlDown = (ModifierKeys == Keys.Control);
                 bool KeyShiftDown = (ModifierKeys == Keys.Shift);
 
                 // A Ctrl-click on a node that is already selected cancels the normal selection and
                 // removes that node from the multi-selection instead.
-                if (KeyDown && m_coll.Contains(e.Node))
+                if (KeyCtrlDown && m_coll.Contains(e.Node))
                 {
                     e.Cancel = true;
                     removePaintFromNodes(m_coll);
@@ -1428,7 +1427,7 @@ namespace GUI
 
                     return;
                 }
-                else if (KeyDown | KeyShiftDown && m_lastNode.Level != e.Node.Level)
+                else if (KeyCtrlDown | KeyShiftDown && m_lastNode.Level != e.Node.Level)
                 {
                     e.Cancel = true;
                     return;
@@ -1454,11 +1453,11 @@ namespace GUI
             try
             {
                 // Retrieve whether the Ctrl key has been pressed
-                bool KeyDown = (ModifierKeys == Keys.Control);
+                bool KeyCtrlDown = (ModifierKeys == Keys.Control);
                 bool KeyShiftDown = (ModifierKeys == Keys.Shift);
 
-                // if KeyDown is true then enter
-                if (KeyDown)
+                // if KeyCtrlDown is true then enter
+                if (KeyCtrlDown)
                 {
                     // Ctrl toggles a single node in or out of m_coll. The old highlight is cleared
                     // before the removal, and the remaining nodes are then repainted.
@@ -1775,10 +1774,10 @@ namespace GUI
 
         private void toolStripTextBoxMoveOffset_Leave(object sender, EventArgs e)
         {
-            double trySilver = 0;
+            double moveOffset = 0;
             // Any text that is not a valid double is replaced with 0. The arrow-key moves and the
             // offset callback parse this box without checking it.
-            if(double.TryParse(toolStripTextBoxMoveOffset.Text, out trySilver) == false)
+            if(double.TryParse(toolStripTextBoxMoveOffset.Text, out moveOffset) == false)
             {
                 toolStripTextBoxMoveOffset.Text = 0.ToString();
             }
@@ -1822,9 +1821,9 @@ namespace GUI
             //스캐너 영역을 의미하는 INSERT를 가져오기 위한 RECT 정보
             RectangleF scannerArea = ParserHelper.GetRect(otherObjList);
 
-            // Each INSERT is paired with every non-INSERT block entity, and GetCandidate filters
-            // each pair against the scanner area. With 3 inserts and 10 entities, 30 pairs are
-            // checked.
+            // Each INSERT is paired with every non-INSERT block entity, and GetCandidate moves
+            // the entity by the insert location plus the scanner area's origin. With 3 inserts and
+            // 10 entities, 30 pairs are made.
             var candidate = resultInsertEntities.SelectMany(insert => insertNonRectList.Select(nonInsert => ParserHelper.GetCandidate(insert, nonInsert, scannerArea)));
 
             ParserHelper.AddObjects(candidate, ScannerCanvasCtrlTeaching);
@@ -1990,7 +1989,6 @@ namespace GUI
             this.drawObjectPropertyGrid = new System.Windows.Forms.PropertyGrid();
             this.toolStripComboBox10 = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripLabelmm = new System.Windows.Forms.ToolStripLabel();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerMain)).BeginInit();
             this.splitContainerMain.Panel1.SuspendLayout();
             this.splitContainerMain.Panel2.SuspendLayout();

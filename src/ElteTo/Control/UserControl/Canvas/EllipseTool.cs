@@ -236,13 +236,13 @@ namespace ElteTo.Control.UserControl.Canvas
         /// Edge midpoints used as the side resize handles.
         /// </summary>
         [Browsable(false)]
-        public UnitPoint P12 { get => (P1 + (UnitPoint)P2) / 2; }
+        public UnitPoint P12 { get => (P1 + P2) / 2; }
         [Browsable(false)]
-        public UnitPoint P23 { get => (P2 + (UnitPoint)P3) / 2; }
+        public UnitPoint P23 { get => (P2 + P3) / 2; }
         [Browsable(false)]
-        public UnitPoint P34 { get => (P3 + (UnitPoint)P4) / 2; }
+        public UnitPoint P34 { get => (P3 + P4) / 2; }
         [Browsable(false)]
-        public UnitPoint P41 { get => (P4 + (UnitPoint)P1) / 2; }
+        public UnitPoint P41 { get => (P4 + P1) / 2; }
         [Browsable(false)]
         public UnitPoint AnglePoint
         {

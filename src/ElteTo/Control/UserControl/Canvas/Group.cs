@@ -236,7 +236,7 @@ namespace ElteTo.Control.UserControl.Canvas
         }
 
         
-        private static int ThresholdPixel = (int)(6);
+        private static int ThresholdPixel = 6;
         /// <summary>
         /// Returns half the object width or the fixed pixel margin in canvas units, whichever is
         /// larger. If 6 px is 0.3 units and Width is 0.2, this gives max(0.1, 0.3) = 0.3.

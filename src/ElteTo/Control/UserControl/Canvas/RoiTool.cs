@@ -136,7 +136,7 @@ namespace ElteTo.Control.UserControl.Canvas
             {
                 // Center and MiddlePoint are one value in two types; setting either moves the
                 // whole ROI.
-                return new UnitPoint(MiddlePoint.X, (double)MiddlePoint.Y);
+                return new UnitPoint(MiddlePoint.X, MiddlePoint.Y);
             }
             set
             {
@@ -270,7 +270,7 @@ namespace ElteTo.Control.UserControl.Canvas
         static int ThresholdPixel = 6;
         private static float ThresholdWidth(ICanvas canvas, float objectwidth)
         {
-            return ThresholdWidth(canvas, objectwidth, (float)ThresholdPixel);
+            return ThresholdWidth(canvas, objectwidth, ThresholdPixel);
         }
 
         public static float ThresholdWidth(ICanvas canvas, float objectwidth, float pixelwidth)

@@ -107,10 +107,10 @@ namespace ElteTo.Control.UserControl.Canvas.Dialog
 			// (0,0),(10,0),(0,10),(10,10).
 			for (int row = 0; row < rowCount; row++)
 			{
-				offsetY = heightOffset * (float)row;
+				offsetY = heightOffset * row;
 				for (int column = 0; column < columnCount; column++)
 				{
-					offsetX = widthOffset * (float)column;
+					offsetX = widthOffset * column;
 					offsets.Add(new PointF(offsetX, offsetY));
 				}
 			}

@@ -248,9 +248,9 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public static float ThresholdWidth(ICanvas canvas, float objectwidth, float pixelwidth)
         {
-            double mywidth = canvas.ToUnit(pixelwidth);
-            double swidth = Math.Max((objectwidth / 2), mywidth);
-            return (float)swidth;
+            double threshold = canvas.ToUnit(pixelwidth);
+            double width = Math.Max((objectwidth / 2), threshold);
+            return (float)width;
         }
 
         public override void InitializeFromModel(UnitPoint point, DrawingLayer layer, ISnapPoint snap)
@@ -503,9 +503,9 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public IDrawObject Clone()
         {            
-            Group vect = new Group();
-            vect.Copy(this);
-            return vect;            
+            Group acopy = new Group();
+            acopy.Copy(this);
+            return acopy;            
         }
                 
         #region IDrawObject Members
@@ -631,12 +631,12 @@ namespace ElteTo.Control.UserControl.Canvas
             return null;            
         }
 
-        public void ChangeParam(int Param)
+        public void ChangeParam(int scannerParamID)
         {
             // Only direct members are set; the group's own ScannerParamNo is left as it is.
             foreach (var item in SubObjects)
             {
-                item.ScannerParamID = Param;
+                item.ScannerParamID = scannerParamID;
             }
         }
 
@@ -726,10 +726,10 @@ namespace ElteTo.Control.UserControl.Canvas
                 // The declared type, IDrawObject, not the runtime type, decides which properties
                 // are written. Named literals let NaN and Infinity be written as strings.
                 str += JsonSerializer.Serialize(obj, options);
-                Group k = obj as Group;
-                if (k != null)
+                Group group = obj as Group;
+                if (group != null)
                 {
-                    foreach (IDrawObject item in k.SubObjects)
+                    foreach (IDrawObject item in group.SubObjects)
                     {
                         str += GetGroupObjectData(item);
                     }

@@ -447,13 +447,13 @@ namespace ElteTo.Control.UserControl.Canvas
             get { return HitUtil.LineMidpoint(P2, P4).Point; }
             set
             {
-                System.Drawing.PointF newpoint = default(System.Drawing.PointF);
+                System.Drawing.PointF offset = default(System.Drawing.PointF);
                 // Only the difference is applied. Move shifts every corner, so size and rotation
                 // are kept.
-                newpoint.X = value.X - MiddlePoint.X;
-                newpoint.Y = value.Y - MiddlePoint.Y;
+                offset.X = value.X - MiddlePoint.X;
+                offset.Y = value.Y - MiddlePoint.Y;
 
-                Move(new UnitPoint(newpoint));
+                Move(new UnitPoint(offset));
             }
         }
 
@@ -470,8 +470,8 @@ namespace ElteTo.Control.UserControl.Canvas
             {
                 // Rotation is relative. Only the difference from the current angle is applied,
                 // about the centre.
-                float newvalue = value - Angle;
-                Rotate(newvalue, Center);
+                float delta = value - Angle;
+                Rotate(delta, Center);
             }
         }
 
@@ -537,9 +537,9 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public IDrawObject Clone()
         {
-            var factory = new EllipseTool();
-            factory.Copy(this);
-            return factory;
+            var acopy = new EllipseTool();
+            acopy.Copy(this);
+            return acopy;
         }
 
         public RectangleF GetBoundingRect(ICanvas canvas)
@@ -758,17 +758,17 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public virtual string GetObjectData()
         {
-            string XmlObjectText = string.Empty;
+            string jsondata = string.Empty;
             JsonSerializerOptions options = new JsonSerializerOptions { WriteIndented = true };
             try
             {
                 // Any serialisation exception is swallowed, and the result is then an empty
                 // string.
-                XmlObjectText += (System.Text.Json.JsonSerializer.Serialize(this, options));
+                jsondata += (System.Text.Json.JsonSerializer.Serialize(this, options));
             }
             catch { }
 
-            return XmlObjectText;
+            return jsondata;
         }
 
 

@@ -277,12 +277,12 @@ namespace ElteTo.Control.UserControl.Canvas
         {
             // The handle size is a fixed count of screen pixels turned into drawing units, so the
             // hit area stays the same on screen at any zoom.
-            double t1 = canvas.ToUnit(pixelwidth);
+            double threshold = canvas.ToUnit(pixelwidth);
             // Half the line width counts when the pen is wider than the pixel threshold, e.g.
             // width 20 with a 6-pixel threshold of 4 units gives 10.
-            double t2 = Math.Max(objectwidth / 2f, t1);
+            double width = Math.Max(objectwidth / 2f, threshold);
 
-            return (float)t2;
+            return (float)width;
         }
 
         public override void InitializeFromModel(UnitPoint point, DrawingLayer layer, ISnapPoint snap)

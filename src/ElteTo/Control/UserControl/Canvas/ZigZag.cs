@@ -159,10 +159,10 @@ namespace ElteTo.Control.UserControl.Canvas
         {
             // Hit-testing uses the larger of half the pen width and a fixed pixel band converted
             // to drawing units. Thin lines stay pickable at any zoom this way.
-            var tw1 = canvas.ToUnit(pixelwidth);
-            var w = Math.Max(objectwidth / 2, tw1);
+            var threshold = canvas.ToUnit(pixelwidth);
+            var width = Math.Max(objectwidth / 2, threshold);
 
-            return (float)w;
+            return (float)width;
         }
 
         // Function

@@ -535,7 +535,7 @@ namespace ElteTo.Control.UserControl.Canvas
         private void CreateSplinePointList()
         {
             double dist = 0;
-            int ii = 0;
+            int step = 0;
             
             
             m_p1.Clear();
@@ -549,9 +549,9 @@ namespace ElteTo.Control.UserControl.Canvas
             {
                 UnitPoint posp = new UnitPoint();
                 UnitPoint posm = new UnitPoint();
-                double angle = ((m_startAngle + ii) * Math.PI / 180.0);
-                posp.X = (m_innerRadius + ii * m_increaseFactor / 360) * Math.Cos(angle);
-                posp.Y = (m_innerRadius + ii * m_increaseFactor / 360) * Math.Sin(angle);
+                double angle = ((m_startAngle + step) * Math.PI / 180.0);
+                posp.X = (m_innerRadius + step * m_increaseFactor / 360) * Math.Cos(angle);
+                posp.Y = (m_innerRadius + step * m_increaseFactor / 360) * Math.Sin(angle);
                 // The second arm is the first reflected through Center, i.e. turned by 180
                 // degrees.
                 posm.X = -1 * posp.X;
@@ -574,7 +574,7 @@ namespace ElteTo.Control.UserControl.Canvas
                     m_p2.Add(new UnitPoint(posm.X + Center.X, posm.Y + Center.Y));
 
 
-                    ii++;
+                    step++;
                 }
                 else
                 {

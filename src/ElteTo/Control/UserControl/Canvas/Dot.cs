@@ -386,18 +386,18 @@ namespace ElteTo.Control.UserControl.Canvas
             // The X is the two diagonals of a square of side ww. With ww 0.5, each arm reaches
             // 0.25 from P1 along both axes.
             float ww = ThresholdWidth(canvas, Width);
-            UnitPoint vap1 = new UnitPoint(m_p1.X - ww / 2, m_p1.Y - ww / 2);
-            UnitPoint vap2 = new UnitPoint(m_p1.X + ww / 2, m_p1.Y + ww / 2);
-            UnitPoint vap3 = new UnitPoint(m_p1.X - ww / 2, m_p1.Y + ww / 2);
-            UnitPoint vap4 = new UnitPoint(m_p1.X + ww / 2, m_p1.Y - ww / 2);
+            UnitPoint lowerLeft = new UnitPoint(m_p1.X - ww / 2, m_p1.Y - ww / 2);
+            UnitPoint upperRight = new UnitPoint(m_p1.X + ww / 2, m_p1.Y + ww / 2);
+            UnitPoint upperLeft = new UnitPoint(m_p1.X - ww / 2, m_p1.Y + ww / 2);
+            UnitPoint lowerRight = new UnitPoint(m_p1.X + ww / 2, m_p1.Y - ww / 2);
 
-            canvas.DrawLine(canvas, pen, vap1, vap2);
-            canvas.DrawLine(canvas, pen, vap3, vap4);
+            canvas.DrawLine(canvas, pen, lowerLeft, upperRight);
+            canvas.DrawLine(canvas, pen, upperLeft, lowerRight);
             // The selection overlay is drawn after the coloured X so it stays on top.
             if (Selected)
             {
-                canvas.DrawLine(canvas, DrawUtils.SelectedPen, vap1, vap2);
-                canvas.DrawLine(canvas, DrawUtils.SelectedPen, vap3, vap4);
+                canvas.DrawLine(canvas, DrawUtils.SelectedPen, lowerLeft, upperRight);
+                canvas.DrawLine(canvas, DrawUtils.SelectedPen, upperLeft, lowerRight);
             }
         }
 

@@ -596,8 +596,7 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public bool PointInObject(ICanvas canvas, UnitPoint point)
         {
-            RectangleF rect = GetBoundingRect(canvas);
-            return rect.Contains(point.Point);
+            return GetBoundingRect(canvas).Contains(point.Point);
         }
 
         public bool ObjectInRectangle(ICanvas canvas, RectangleF rect, bool anyPoint)

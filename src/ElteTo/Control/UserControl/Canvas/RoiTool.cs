@@ -87,8 +87,7 @@ namespace ElteTo.Control.UserControl.Canvas
             {
                 // Each coordinate is halved before adding so the two values are never summed at
                 // full size, e.g. P1.X 10 and P2.X 30 give 5 + 15 = 20.
-                UnitPoint point = new UnitPoint(this.P1.X / 2 + this.P2.X / 2, this.P1.Y / 2 + this.P2.Y / 2);
-                return point;
+                return new UnitPoint(this.P1.X / 2 + this.P2.X / 2, this.P1.Y / 2 + this.P2.Y / 2);
             }
         }
         [Browsable(false)]
@@ -96,8 +95,7 @@ namespace ElteTo.Control.UserControl.Canvas
         {
             get
             {
-                UnitPoint point = new UnitPoint(this.P2.X / 2 + this.P3.X / 2, this.P2.Y / 2 + this.P3.Y / 2);
-                return point;
+                return new UnitPoint(this.P2.X / 2 + this.P3.X / 2, this.P2.Y / 2 + this.P3.Y / 2);
             }
         }
         [Browsable(false)]
@@ -105,8 +103,7 @@ namespace ElteTo.Control.UserControl.Canvas
         {
             get
             {
-                UnitPoint point = new UnitPoint(this.P3.X / 2 + this.P4.X / 2, this.P3.Y / 2 + this.P4.Y / 2);
-                return point;
+                return new UnitPoint(this.P3.X / 2 + this.P4.X / 2, this.P3.Y / 2 + this.P4.Y / 2);
             }
         }
         [Browsable(false)]
@@ -114,8 +111,7 @@ namespace ElteTo.Control.UserControl.Canvas
         {
             get
             {
-                UnitPoint point = new UnitPoint(this.P4.X / 2 + this.P1.X / 2, this.P4.Y / 2 + this.P1.Y / 2);
-                return point;
+                return new UnitPoint(this.P4.X / 2 + this.P1.X / 2, this.P4.Y / 2 + this.P1.Y / 2);
             }
         }
         [Browsable(true), ReadOnly(true), Category("1.Boundary"), DisplayName("Left,Bottom,Right,Top"), Description("Boundary of Object")]
@@ -179,10 +175,9 @@ namespace ElteTo.Control.UserControl.Canvas
             }
             set
             {
-                double width = value;
                 // MakeWidth sets X coordinates only, so the value matches the displayed width only
                 // while the ROI is unrotated.
-                this.MakeWidth(this.MiddlePoint, width);
+                this.MakeWidth(this.MiddlePoint, value);
             }
         }
 
@@ -197,10 +192,9 @@ namespace ElteTo.Control.UserControl.Canvas
             }
             set
             {
-                double height = value;
                 // MakeHeight sets Y coordinates only, so it assumes an unrotated ROI like
                 // MakeWidth.
-                this.MakeHeight(this.MiddlePoint, height);
+                this.MakeHeight(this.MiddlePoint, value);
             }
         }
 
@@ -341,8 +335,7 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public void Draw(ICanvas canvas, RectangleF unitrect)
         {
-            Color c = Color.Red;
-            Pen p = canvas.CreatePen(c, this.Width); 
+            Pen p = canvas.CreatePen(Color.Red, this.Width); 
 
             if (this.Highlighted || this.Selected)
             {

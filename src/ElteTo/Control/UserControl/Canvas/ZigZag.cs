@@ -658,16 +658,14 @@ namespace ElteTo.Control.UserControl.Canvas
             float ThresholdWidth = ZigZag.ThresholdWidth(canvas, Width);
             // The peaks stand half the amplitude off the P1-P2 line, so the margin takes them in
             // at any angle.
-            RectangleF rect = ScreenUtils.GetRect(P1, P2, ThresholdWidth + m_amplitude * 0.5);
-            return rect;
+            return ScreenUtils.GetRect(P1, P2, ThresholdWidth + m_amplitude * 0.5);
         }
 
         public void ClearDrawing(ICanvas canvas, RectangleF unitrect)
         {
             // The clear pass draws white over the straight P1-P2 line only, not the zigzag
             // geometry that Draw produces.
-            Color color = System.Drawing.Color.White;
-            Pen clearpen = canvas.CreatePen(color, Width);
+            Pen clearpen = canvas.CreatePen(System.Drawing.Color.White, Width);
 
             canvas.DrawLine(canvas, clearpen, P1, P2);
 

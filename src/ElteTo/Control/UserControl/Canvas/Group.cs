@@ -532,7 +532,6 @@ namespace ElteTo.Control.UserControl.Canvas
             
             if (Highlighted || Selected)
             {
-                var linepen1 = canvas.CreatePen(Color, Width);
                 DrawUtils.DrawTriangleNode(canvas, new UnitPoint(MiddlePoint.X, MiddlePoint.Y));
 
                 var linepen = DrawUtils.SelectedPen;

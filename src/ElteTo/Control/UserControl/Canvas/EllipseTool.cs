@@ -236,13 +236,13 @@ namespace ElteTo.Control.UserControl.Canvas
         /// Edge midpoints used as the side resize handles.
         /// </summary>
         [Browsable(false)]
-        public UnitPoint P12 { get => (P1 + (UnitPoint)P2) / 2; }
+        public UnitPoint P12 { get => (P1 + P2) / 2; }
         [Browsable(false)]
-        public UnitPoint P23 { get => (P2 + (UnitPoint)P3) / 2; }
+        public UnitPoint P23 { get => (P2 + P3) / 2; }
         [Browsable(false)]
-        public UnitPoint P34 { get => (P3 + (UnitPoint)P4) / 2; }
+        public UnitPoint P34 { get => (P3 + P4) / 2; }
         [Browsable(false)]
-        public UnitPoint P41 { get => (P4 + (UnitPoint)P1) / 2; }
+        public UnitPoint P41 { get => (P4 + P1) / 2; }
         [Browsable(false)]
         public UnitPoint AnglePoint
         {
@@ -447,13 +447,13 @@ namespace ElteTo.Control.UserControl.Canvas
             get { return HitUtil.LineMidpoint(P2, P4).Point; }
             set
             {
-                System.Drawing.PointF newpoint = default(System.Drawing.PointF);
+                System.Drawing.PointF offset = default(System.Drawing.PointF);
                 // Only the difference is applied. Move shifts every corner, so size and rotation
                 // are kept.
-                newpoint.X = value.X - MiddlePoint.X;
-                newpoint.Y = value.Y - MiddlePoint.Y;
+                offset.X = value.X - MiddlePoint.X;
+                offset.Y = value.Y - MiddlePoint.Y;
 
-                Move(new UnitPoint(newpoint));
+                Move(new UnitPoint(offset));
             }
         }
 
@@ -470,8 +470,8 @@ namespace ElteTo.Control.UserControl.Canvas
             {
                 // Rotation is relative. Only the difference from the current angle is applied,
                 // about the centre.
-                float newvalue = value - Angle;
-                Rotate(newvalue, Center);
+                float delta = value - Angle;
+                Rotate(delta, Center);
             }
         }
 
@@ -537,9 +537,9 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public IDrawObject Clone()
         {
-            var factory = new EllipseTool();
-            factory.Copy(this);
-            return factory;
+            var acopy = new EllipseTool();
+            acopy.Copy(this);
+            return acopy;
         }
 
         public RectangleF GetBoundingRect(ICanvas canvas)
@@ -596,8 +596,7 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public bool PointInObject(ICanvas canvas, UnitPoint point)
         {
-            RectangleF rect = GetBoundingRect(canvas);
-            return rect.Contains(point.Point);
+            return GetBoundingRect(canvas).Contains(point.Point);
         }
 
         public bool ObjectInRectangle(ICanvas canvas, RectangleF rect, bool anyPoint)
@@ -758,17 +757,17 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public virtual string GetObjectData()
         {
-            string XmlObjectText = string.Empty;
+            string jsondata = string.Empty;
             JsonSerializerOptions options = new JsonSerializerOptions { WriteIndented = true };
             try
             {
                 // Any serialisation exception is swallowed, and the result is then an empty
                 // string.
-                XmlObjectText += (System.Text.Json.JsonSerializer.Serialize(this, options));
+                jsondata += (System.Text.Json.JsonSerializer.Serialize(this, options));
             }
             catch { }
 
-            return XmlObjectText;
+            return jsondata;
         }
 
 

@@ -87,8 +87,7 @@ namespace ElteTo.Control.UserControl.Canvas
             {
                 // Each coordinate is halved before adding so the two values are never summed at
                 // full size, e.g. P1.X 10 and P2.X 30 give 5 + 15 = 20.
-                UnitPoint point = new UnitPoint(this.P1.X / 2 + this.P2.X / 2, this.P1.Y / 2 + this.P2.Y / 2);
-                return point;
+                return new UnitPoint(this.P1.X / 2 + this.P2.X / 2, this.P1.Y / 2 + this.P2.Y / 2);
             }
         }
         [Browsable(false)]
@@ -96,8 +95,7 @@ namespace ElteTo.Control.UserControl.Canvas
         {
             get
             {
-                UnitPoint point = new UnitPoint(this.P2.X / 2 + this.P3.X / 2, this.P2.Y / 2 + this.P3.Y / 2);
-                return point;
+                return new UnitPoint(this.P2.X / 2 + this.P3.X / 2, this.P2.Y / 2 + this.P3.Y / 2);
             }
         }
         [Browsable(false)]
@@ -105,8 +103,7 @@ namespace ElteTo.Control.UserControl.Canvas
         {
             get
             {
-                UnitPoint point = new UnitPoint(this.P3.X / 2 + this.P4.X / 2, this.P3.Y / 2 + this.P4.Y / 2);
-                return point;
+                return new UnitPoint(this.P3.X / 2 + this.P4.X / 2, this.P3.Y / 2 + this.P4.Y / 2);
             }
         }
         [Browsable(false)]
@@ -114,8 +111,7 @@ namespace ElteTo.Control.UserControl.Canvas
         {
             get
             {
-                UnitPoint point = new UnitPoint(this.P4.X / 2 + this.P1.X / 2, this.P4.Y / 2 + this.P1.Y / 2);
-                return point;
+                return new UnitPoint(this.P4.X / 2 + this.P1.X / 2, this.P4.Y / 2 + this.P1.Y / 2);
             }
         }
         [Browsable(true), ReadOnly(true), Category("1.Boundary"), DisplayName("Left,Bottom,Right,Top"), Description("Boundary of Object")]
@@ -136,7 +132,7 @@ namespace ElteTo.Control.UserControl.Canvas
             {
                 // Center and MiddlePoint are one value in two types; setting either moves the
                 // whole ROI.
-                return new UnitPoint(MiddlePoint.X, (double)MiddlePoint.Y);
+                return new UnitPoint(MiddlePoint.X, MiddlePoint.Y);
             }
             set
             {
@@ -179,10 +175,9 @@ namespace ElteTo.Control.UserControl.Canvas
             }
             set
             {
-                double width = value;
                 // MakeWidth sets X coordinates only, so the value matches the displayed width only
                 // while the ROI is unrotated.
-                this.MakeWidth(this.MiddlePoint, width);
+                this.MakeWidth(this.MiddlePoint, value);
             }
         }
 
@@ -197,10 +192,9 @@ namespace ElteTo.Control.UserControl.Canvas
             }
             set
             {
-                double height = value;
                 // MakeHeight sets Y coordinates only, so it assumes an unrotated ROI like
                 // MakeWidth.
-                this.MakeHeight(this.MiddlePoint, height);
+                this.MakeHeight(this.MiddlePoint, value);
             }
         }
 
@@ -270,19 +264,19 @@ namespace ElteTo.Control.UserControl.Canvas
         static int ThresholdPixel = 6;
         private static float ThresholdWidth(ICanvas canvas, float objectwidth)
         {
-            return ThresholdWidth(canvas, objectwidth, (float)ThresholdPixel);
+            return ThresholdWidth(canvas, objectwidth, ThresholdPixel);
         }
 
         public static float ThresholdWidth(ICanvas canvas, float objectwidth, float pixelwidth)
         {
             // The handle size is a fixed count of screen pixels turned into drawing units, so the
             // hit area stays the same on screen at any zoom.
-            double t1 = canvas.ToUnit(pixelwidth);
+            double threshold = canvas.ToUnit(pixelwidth);
             // Half the line width counts when the pen is wider than the pixel threshold, e.g.
             // width 20 with a 6-pixel threshold of 4 units gives 10.
-            double t2 = Math.Max(objectwidth / 2f, t1);
+            double width = Math.Max(objectwidth / 2f, threshold);
 
-            return (float)t2;
+            return (float)width;
         }
 
         public override void InitializeFromModel(UnitPoint point, DrawingLayer layer, ISnapPoint snap)
@@ -341,8 +335,7 @@ namespace ElteTo.Control.UserControl.Canvas
 
         public void Draw(ICanvas canvas, RectangleF unitrect)
         {
-            Color c = Color.Red;
-            Pen p = canvas.CreatePen(c, this.Width); 
+            Pen p = canvas.CreatePen(Color.Red, this.Width); 
 
             if (this.Highlighted || this.Selected)
             {

@@ -135,7 +135,7 @@ namespace DB
             string value = TELVIZORecipeHelper.GetValue(ID, defaultValue.ToString("yyyy,M,d,H,m,s", System.Globalization.CultureInfo.InvariantCulture)).ToString();
             // Expects six comma-separated fields: year, month, day, hour, minute, second. For
             // example "2020,1,2,3,4,5". Each field must fit in Int16.
-            return new DateTime((Int16)Convert.ToInt16(value.Split(',')[0]), (Int16)Convert.ToInt16(value.Split(',')[1]), (Int16)Convert.ToInt16(value.Split(',')[2]), (Int16)Convert.ToInt16(value.Split(',')[3]), (Int16)Convert.ToInt16(value.Split(',')[4]), (Int16)Convert.ToInt16(value.Split(',')[5]));
+            return new DateTime(Convert.ToInt16(value.Split(',')[0]), Convert.ToInt16(value.Split(',')[1]), Convert.ToInt16(value.Split(',')[2]), Convert.ToInt16(value.Split(',')[3]), Convert.ToInt16(value.Split(',')[4]), Convert.ToInt16(value.Split(',')[5]));
         }
 
 

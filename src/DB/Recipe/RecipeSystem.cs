@@ -1142,7 +1142,7 @@ namespace DB.Recipe
                 // The color is stored as "A,R,G,B" decimal bytes. For example, opaque black is
                 // "255,0,0,0".
                 string strColor = value.A.ToString() + "," + value.R.ToString() + "," + value.G.ToString() + "," + value.B.ToString();
-                m_db.SetSystemRecipeValueForID("CanvasBackgroundColor", strColor.ToString());
+                m_db.SetSystemRecipeValueForID("CanvasBackgroundColor", strColor);
             }
         }
 
@@ -1163,7 +1163,7 @@ namespace DB.Recipe
             set
             {
                 string strColor = value.A.ToString() + "," + value.R.ToString() + "," + value.G.ToString() + "," + value.B.ToString();
-                m_db.SetSystemRecipeValueForID("CanvasFieldColor", strColor.ToString());
+                m_db.SetSystemRecipeValueForID("CanvasFieldColor", strColor);
             }
         }
 
@@ -1184,7 +1184,7 @@ namespace DB.Recipe
             set
             {
                 string strColor = value.A.ToString() + "," + value.R.ToString() + "," + value.G.ToString() + "," + value.B.ToString();
-                m_db.SetSystemRecipeValueForID("CanvasGridColor", strColor.ToString());
+                m_db.SetSystemRecipeValueForID("CanvasGridColor", strColor);
             }
         }
 
@@ -1643,7 +1643,7 @@ namespace DB.Recipe
                     // lost. For example, 13:05:07.900 reads back as 13:05:07.
                     string strTime = ElteTo.Common.UtilUnit.ConvertStringStreamFromDateTimeList(new List<int>() { value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second });
 
-                    m_db.SetSystemRecipeValueForID("LastProductTime", strTime.ToString());
+                    m_db.SetSystemRecipeValueForID("LastProductTime", strTime);
                 }
             }
         }

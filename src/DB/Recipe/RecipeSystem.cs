@@ -2573,7 +2573,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM1_DataSrcFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM1_DataSrcFolderPath", "");
             }
             set
             {
@@ -2591,7 +2591,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM2_DataSrcFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM2_DataSrcFolderPath", "");
             }
             set
             {
@@ -2609,7 +2609,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM3_DataSrcFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM3_DataSrcFolderPath", "");
             }
             set
             {
@@ -2627,7 +2627,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM4_DataSrcFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM4_DataSrcFolderPath", "");
             }
             set
             {
@@ -2652,7 +2652,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM1_DataDstFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM1_DataDstFolderPath", "");
             }
             set
             {
@@ -2670,7 +2670,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM2_DataDstFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM2_DataDstFolderPath", "");
             }
             set
             {
@@ -2688,7 +2688,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM3_DataDstFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM3_DataDstFolderPath", "");
             }
             set
             {
@@ -2706,7 +2706,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM4_DataDstFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM4_DataDstFolderPath", "");
             }
             set
             {
@@ -2723,7 +2723,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM_DataServerUploadFolder", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM_DataServerUploadFolder", "");
             }
             set
             {

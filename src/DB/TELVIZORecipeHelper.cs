@@ -61,8 +61,7 @@ namespace DB
                 {
                     JObject jobj = JObject.Parse(systemRecipe);
                     // A parse error or failed lookup returns defaultValue. So does an empty file.
-                    var value = jobj.FirstOrDefault(ID);
-                    return value;
+                    return jobj.FirstOrDefault(ID);
                 }
             }
             catch(Exception ex)
@@ -111,9 +110,7 @@ namespace DB
                     var itemInfo = new JObject();
                     itemInfo.Add(new JProperty(ID, value));
 
-                    JObject jsonInfo = itemInfo;
-
-                    File.WriteAllText(SytemParameterPath, jsonInfo.ToString());           
+                    File.WriteAllText(SytemParameterPath, itemInfo.ToString());           
                 }
             }
             catch(Exception message)

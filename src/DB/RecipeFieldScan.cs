@@ -107,11 +107,11 @@ namespace DB
 
                 XmlElement root = doc.DocumentElement;
                 var jsonFile = File.ReadAllText(fileName);
-                List<FieldScanData> carrierStageData = new List<FieldScanData>();
+                List<FieldScanData> storedPages = new List<FieldScanData>();
 
                 if (jsonFile != null && jsonFile != "")
                 {
-                    carrierStageData = JsonSerializer.Deserialize<List<FieldScanData>>(jsonFile);
+                    storedPages = JsonSerializer.Deserialize<List<FieldScanData>>(jsonFile);
                 }
                 else
                 {
@@ -121,14 +121,14 @@ namespace DB
                 var defaultData = new FieldScanData("none", defaultFileStr, defaultChildBufRowCols);
                 // If the stored page count differs from pageCount, exactly pageCount pages are
                 // built, matched by auto name. Missing or incomplete ones take the defaults.
-                if (carrierStageData.Count != pageCount)
+                if (storedPages.Count != pageCount)
                 {
                     for (int pageNo = 0; pageNo < pageCount; pageNo++)
                     {
-                        var writedataHelper = carrierStageData.FirstOrDefault(f => f.PageName.Equals(GetAutoPageName(pageNo), StringComparison.OrdinalIgnoreCase));
+                        var pageData = storedPages.FirstOrDefault(f => f.PageName.Equals(GetAutoPageName(pageNo), StringComparison.OrdinalIgnoreCase));
 
-                        if (writedataHelper != null && writedataHelper.FieldScans != null && writedataHelper.FileName != null)
-                            AddFieldScanData(writedataHelper.PageName, writedataHelper.FileName, writedataHelper.FieldScans);
+                        if (pageData != null && pageData.FieldScans != null && pageData.FileName != null)
+                            AddFieldScanData(pageData.PageName, pageData.FileName, pageData.FieldScans);
                         else
                             AddFieldScanData(GetAutoPageName(pageNo), defaultData.FileName, defaultData.FieldScans);
                     }
@@ -136,7 +136,7 @@ namespace DB
                 else
                 {
                     //data is exist
-                    foreach (var data in carrierStageData)
+                    foreach (var data in storedPages)
                     {
                         if (data != null && data.FieldScans != null && data.FileName != null)
                             AddFieldScanData(data.PageName, data.FileName, data.FieldScans);
@@ -167,9 +167,9 @@ namespace DB
                     w.Formatting = System.Xml.Formatting.Indented;
                     w.Flush();
 
-                    foreach (var recipe in fieldScanDatas)
+                    foreach (var pageData in fieldScanDatas)
                     {
-                        var zz = recipe.FieldScans.OrderBy(row => row.RowIdx).ThenBy(col => col.ColIdx).Select(param => param.Clone() as ChildBufRowCol).ToList();
+                        var sortedScans = pageData.FieldScans.OrderBy(row => row.RowIdx).ThenBy(col => col.ColIdx).Select(param => param.Clone() as ChildBufRowCol).ToList();
                     }
 
     
@@ -186,12 +186,12 @@ namespace DB
 
         public List<ChildBufRowCol> GetPageFieldScan(string pageName)
         {
-            var writedataHelper = fieldScanDatas.FirstOrDefault(f => f.PageName.Equals(pageName, StringComparison.OrdinalIgnoreCase));
+            var pageData = fieldScanDatas.FirstOrDefault(f => f.PageName.Equals(pageName, StringComparison.OrdinalIgnoreCase));
 
-            if (writedataHelper != null)
+            if (pageData != null)
             {
                 //CLONE 필수
-                return writedataHelper.FieldScans.OrderBy(row => row.RowIdx).ThenBy(col => col.ColIdx).Select(param => param.Clone() as ChildBufRowCol).ToList();
+                return pageData.FieldScans.OrderBy(row => row.RowIdx).ThenBy(col => col.ColIdx).Select(param => param.Clone() as ChildBufRowCol).ToList();
             }
             // Null when no page has that name, compared without regard to case.
             return null;
@@ -226,23 +226,23 @@ namespace DB
         }
         private bool ChangeFieldScan(string pageName, List<ChildBufRowCol> childBuf)
         {
-            var writedataHelper = fieldScanDatas.FirstOrDefault(f => f.PageName.Equals(pageName, StringComparison.OrdinalIgnoreCase));
+            var pageData = fieldScanDatas.FirstOrDefault(f => f.PageName.Equals(pageName, StringComparison.OrdinalIgnoreCase));
 
-            if (writedataHelper != null)
+            if (pageData != null)
             {
                 // Stores the caller's list itself, not a copy.
-                writedataHelper.FieldScans = childBuf;
+                pageData.FieldScans = childBuf;
                 return true;
             }
             return false;
         }
         public bool ChangeFieldString(string pageName, string fileName)
         {
-            var writedataHelper = fieldScanDatas.FirstOrDefault(f => f.PageName.Equals(pageName, StringComparison.OrdinalIgnoreCase));
+            var pageData = fieldScanDatas.FirstOrDefault(f => f.PageName.Equals(pageName, StringComparison.OrdinalIgnoreCase));
 
-            if (writedataHelper != null)
+            if (pageData != null)
             {
-                writedataHelper.FileName = fileName;
+                pageData.FileName = fileName;
                 return true;
             }
             return false;
@@ -251,11 +251,11 @@ namespace DB
         //** Gets & Sets
         public string GetPageImageName(string pageName, ref string defaultStr)
         {
-            var writedataHelper = fieldScanDatas.FirstOrDefault(f => f.PageName.Equals(pageName, StringComparison.OrdinalIgnoreCase));
+            var pageData = fieldScanDatas.FirstOrDefault(f => f.PageName.Equals(pageName, StringComparison.OrdinalIgnoreCase));
 
-            if (writedataHelper != null)
+            if (pageData != null)
             {
-                return writedataHelper.FileName;
+                return pageData.FileName;
             }
             // Falls back to defaultStr when the page is absent. The ref parameter is never
             // assigned.

@@ -140,20 +140,20 @@ namespace DB.Recipe
                 {
                     if (item.Name == "WeldingParameters")
                     {
-                        foreach (XmlElement item2 in item.ChildNodes)
+                        foreach (XmlElement itemsNode in item.ChildNodes)
                         {
-                            if (item2.Name == "items")
+                            if (itemsNode.Name == "items")
                             {
-                                foreach (XmlElement item3 in item2.ChildNodes)
+                                foreach (XmlElement paramNode in itemsNode.ChildNodes)
                                 {
-                                    ScannerParam item4 = new ScannerParam();
-                                    XmlUtil.ParseProperties(item3, item4);
+                                    ScannerParam param = new ScannerParam();
+                                    XmlUtil.ParseProperties(paramNode, param);
                                     // Numbers are reassigned by position in the file, so any
                                     // number stored in an entry is replaced; the first entry gets
                                     // 0.
-                                    item4.No = index;
+                                    param.No = index;
                                     index++;
-                                    ScannerCanvasUserCtrl.ScannerParams.Add(item4);
+                                    ScannerCanvasUserCtrl.ScannerParams.Add(param);
                                 }
                             }
                         }
@@ -291,17 +291,17 @@ namespace DB.Recipe
                 {
                     if (item.Name == "WeldingParameters")
                     {
-                        foreach (XmlElement item2 in item.ChildNodes)
+                        foreach (XmlElement itemsNode in item.ChildNodes)
                         {
-                            if (item2.Name == "items")
+                            if (itemsNode.Name == "items")
                             {
-                                foreach (XmlElement item3 in item2.ChildNodes)
+                                foreach (XmlElement paramNode in itemsNode.ChildNodes)
                                 {
-                                    ScannerParam item4 = new ScannerParam();
-                                    XmlUtil.ParseProperties(item3, item4);
-                                    item4.No = index;
+                                    ScannerParam param = new ScannerParam();
+                                    XmlUtil.ParseProperties(paramNode, param);
+                                    param.No = index;
                                     index++;
-                                    scanParams.Add(item4);
+                                    scanParams.Add(param);
                                 }
                             }
                         }

@@ -31,7 +31,7 @@ namespace DB.Recipe
 
         #region .load
         public abstract string Save();
-        public abstract void SubLoad(string fileName);
+        public abstract void SubLoad(string json);
         public abstract void LoadReadOnly(XmlElement root);
         #endregion
 

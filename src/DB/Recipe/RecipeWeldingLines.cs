@@ -105,11 +105,11 @@ namespace DB.Recipe
                 UtilUnit.logUnit.SetLog(LogUnit.eLogType.ALARM, MethodBase.GetCurrentMethod().Name, ex.Message, LogUnit.eLogLevel.MIDDLE);
             }
         }
-        public override void SubLoad(string fileName)
+        public override void SubLoad(string json)
         {
             var options = new System.Text.Json.JsonSerializerOptions { WriteIndented = true };
             // The argument is deserialized as JSON text itself, not opened as a path.
-            ScannerCanvasUserCtrl.ScannerParams = System.Text.Json.JsonSerializer.Deserialize<List<ScannerParam>>(fileName, options);
+            ScannerCanvasUserCtrl.ScannerParams = System.Text.Json.JsonSerializer.Deserialize<List<ScannerParam>>(json, options);
         }
 
         private void SaveWeldingParam(XmlWriter wr)

@@ -118,7 +118,7 @@ namespace DB.Recipe
                 throw ex;
             }
         }
-        public string[] SortModelListsToStringArray()
+        public string[] ModelListsToStringArray()
         {
             string[] arrString = new string[ModelListParams.Count];
             string item = null;

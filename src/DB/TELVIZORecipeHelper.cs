@@ -113,9 +113,9 @@ namespace DB
                     File.WriteAllText(SytemParameterPath, itemInfo.ToString());           
                 }
             }
-            catch(Exception message)
+            catch(Exception ex)
             {
-                var str = message.Message;
+                var str = ex.Message;
             }
         }
     }

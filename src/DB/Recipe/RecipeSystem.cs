@@ -70,8 +70,8 @@ namespace DB.Recipe
                 // does not guard the database row against other writers.
                 lock (this)
                 {
-                    // Enums are stored by member name, so renaming a member makes old rows fall
-                    // back to the default. Reordering the members does not affect stored rows.
+                    // Enums are stored by member name, so renaming a member makes reading an old
+                    // row throw. Reordering the members does not affect stored rows.
                     return (ElteTo.Common.LogUnit.eLogLevel)m_db.GetSystemRecipeEnumValue("LogLevel", typeof(ElteTo.Common.LogUnit.eLogLevel), ElteTo.Common.LogUnit.eLogLevel.HIGH);
                 }
             }
@@ -515,8 +515,8 @@ namespace DB.Recipe
             {
                 lock (this)
                 {
-                    // When no row exists or the stored name is unknown, the machine type falls
-                    // back to RnD. The laser type does the same.
+                    // When no row exists, the machine type falls back to RnD. The laser type
+                    // does the same.
                     return (eMachineType)m_db.GetSystemRecipeEnumValue("MachineType", typeof(eMachineType), eMachineType.RnD);
                 }
             }

@@ -70,8 +70,8 @@ namespace DB.Recipe
                 // does not guard the database row against other writers.
                 lock (this)
                 {
-                    // Enums are stored by member name, so renaming a member makes old rows fall
-                    // back to the default. Reordering the members does not affect stored rows.
+                    // Enums are stored by member name, so renaming a member makes reading an old
+                    // row throw. Reordering the members does not affect stored rows.
                     return (ElteTo.Common.LogUnit.eLogLevel)m_db.GetSystemRecipeEnumValue("LogLevel", typeof(ElteTo.Common.LogUnit.eLogLevel), ElteTo.Common.LogUnit.eLogLevel.HIGH);
                 }
             }
@@ -515,8 +515,8 @@ namespace DB.Recipe
             {
                 lock (this)
                 {
-                    // When no row exists or the stored name is unknown, the machine type falls
-                    // back to RnD. The laser type does the same.
+                    // When no row exists, the machine type falls back to RnD. The laser type
+                    // does the same.
                     return (eMachineType)m_db.GetSystemRecipeEnumValue("MachineType", typeof(eMachineType), eMachineType.RnD);
                 }
             }
@@ -1142,7 +1142,7 @@ namespace DB.Recipe
                 // The color is stored as "A,R,G,B" decimal bytes. For example, opaque black is
                 // "255,0,0,0".
                 string strColor = value.A.ToString() + "," + value.R.ToString() + "," + value.G.ToString() + "," + value.B.ToString();
-                m_db.SetSystemRecipeValueForID("CanvasBackgroundColor", strColor.ToString());
+                m_db.SetSystemRecipeValueForID("CanvasBackgroundColor", strColor);
             }
         }
 
@@ -1163,7 +1163,7 @@ namespace DB.Recipe
             set
             {
                 string strColor = value.A.ToString() + "," + value.R.ToString() + "," + value.G.ToString() + "," + value.B.ToString();
-                m_db.SetSystemRecipeValueForID("CanvasFieldColor", strColor.ToString());
+                m_db.SetSystemRecipeValueForID("CanvasFieldColor", strColor);
             }
         }
 
@@ -1184,7 +1184,7 @@ namespace DB.Recipe
             set
             {
                 string strColor = value.A.ToString() + "," + value.R.ToString() + "," + value.G.ToString() + "," + value.B.ToString();
-                m_db.SetSystemRecipeValueForID("CanvasGridColor", strColor.ToString());
+                m_db.SetSystemRecipeValueForID("CanvasGridColor", strColor);
             }
         }
 
@@ -1643,7 +1643,7 @@ namespace DB.Recipe
                     // lost. For example, 13:05:07.900 reads back as 13:05:07.
                     string strTime = ElteTo.Common.UtilUnit.ConvertStringStreamFromDateTimeList(new List<int>() { value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second });
 
-                    m_db.SetSystemRecipeValueForID("LastProductTime", strTime.ToString());
+                    m_db.SetSystemRecipeValueForID("LastProductTime", strTime);
                 }
             }
         }
@@ -2573,7 +2573,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM1_DataSrcFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM1_DataSrcFolderPath", "");
             }
             set
             {
@@ -2591,7 +2591,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM2_DataSrcFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM2_DataSrcFolderPath", "");
             }
             set
             {
@@ -2609,7 +2609,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM3_DataSrcFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM3_DataSrcFolderPath", "");
             }
             set
             {
@@ -2627,7 +2627,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM4_DataSrcFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM4_DataSrcFolderPath", "");
             }
             set
             {
@@ -2652,7 +2652,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM1_DataDstFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM1_DataDstFolderPath", "");
             }
             set
             {
@@ -2670,7 +2670,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM2_DataDstFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM2_DataDstFolderPath", "");
             }
             set
             {
@@ -2688,7 +2688,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM3_DataDstFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM3_DataDstFolderPath", "");
             }
             set
             {
@@ -2706,7 +2706,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM4_DataDstFolderPath", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM4_DataDstFolderPath", "");
             }
             set
             {
@@ -2723,7 +2723,7 @@ namespace DB.Recipe
         {
             get
             {
-                return m_db.GetSystemRecipeStringValue("LWM_DataServerUploadFolder", ""); ;
+                return m_db.GetSystemRecipeStringValue("LWM_DataServerUploadFolder", "");
             }
             set
             {
